@@ -67,7 +67,7 @@ namespace PrintTestDemo
         /// Every handler connects to this address and port; each click opens its own connection and
         /// closes it again.
         /// </summary>
-        String IPAddress = "203.0.113.10"; //Printer IP address
+        String IPAddress = Environment.GetEnvironmentVariable("PRINTER_IP") ?? "203.0.113.10"; //Printer IP address
         UInt32 port = 9100;                //Printer port number
 
         private IContainer components = null;
