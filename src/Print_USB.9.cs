@@ -492,7 +492,13 @@ namespace PrintTestDemo
                 return;
             }
 
-            // This handler sends no RFID write, so only the printed content goes to the wristband.
+            nRet = PrintLab.PTK_RWRFIDLabel(1, 0, 0, 3, 1, "130673");
+            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            {
+                showError("PTK_RWRFIDLabel", nRet);
+                return;
+            }
+
             nRet = PrintLab.PTK_PrintLabel(1, 1);
             if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {

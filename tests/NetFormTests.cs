@@ -54,10 +54,7 @@ namespace PrintTestDemo.Tests
         public void Job_prints_its_label(string button, string message, int labels, string printed)
         {
             Assert.Equal(new[] { message }, Click(button));
-            string[] printedLabels = Ui.Labels(printer);
-            Assert.Equal(labels, printedLabels.Length);
-            Assert.StartsWith("copies\t1\n", printedLabels.Last());
-            Assert.Contains(printed, printedLabels.Last());
+            Ui.AssertPrinted(printer, labels, printed);
         }
 
         [Fact]

@@ -30,6 +30,15 @@ namespace PrintTestDemo.Tests
             return Directory.Exists(folder) ? Directory.GetFiles(folder).OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
         }
 
+        /// <summary>The printer printed labels labels, one copy each, the last holding printed.</summary>
+        public static void AssertPrinted(Printer printer, int labels, string printed)
+        {
+            string[] printedLabels = Labels(printer);
+            Xunit.Assert.Equal(labels, printedLabels.Length);
+            Xunit.Assert.StartsWith("copies\t1\n", printedLabels.Last());
+            Xunit.Assert.Contains(printed, printedLabels.Last());
+        }
+
         /// <summary>Creates the form, shows it, runs act on it and returns the message boxes it showed.</summary>
         public static List<string> Run(Func<Form> create, Action<Form> act)
         {
