@@ -93,7 +93,7 @@ namespace PrinterStandIn
         }
 
         /// <summary>Runs one command line; returns the reply line, or null for commands that have none.</summary>
-        public string Execute(string line)
+        string Execute(string line)
         {
             string[] args = line.Split('\t');
             lock (label)
