@@ -387,9 +387,9 @@ namespace PrintTestDemo
         }
 
         /// <summary>
-        /// Unlock, write and lock sequence for a UHF tag. The tag is written first. The call with
-        /// first argument 0 comes next, then the call with 1, both using the password "00000000".
-        /// After that the label text is drawn and printed.
+        /// Unlock, write and lock sequence for a UHF tag. The call with first argument 0 unlocks
+        /// the tag first, then the tag is written and the call with 1 locks it, both calls using
+        /// the password "00000000". After that the label text is drawn and printed.
         /// </summary>
         private void Unlock_Encode_Lock_UHF_Click(object sender, EventArgs e)
         {
@@ -475,20 +475,20 @@ namespace PrintTestDemo
                                                 }
                                                 else
                                                 {
-                                                    returnValue = prntTestDemo.PrintLab.PTK_RWRFIDLabel(1, 0, 2, 4, 1, "12345678");
+                                                    // First argument 0, which is the unlock side of the
+                                                    // pair. It must come before the write and the call with 1
+                                                    // below, so a locked tag takes the data and ends up locked.
+                                                    returnValue = prntTestDemo.PrintLab.PTK_SetRFLabelPWAndLockRFLabel(0, 4, "00000000");
                                                     if (returnValue != 0 && returnValue != 7)
                                                     {
-                                                        showError("PTK_RWRFIDLabel", returnValue);
+                                                        showError("PTK_SetRFLabelPWAndLockRFLabel", returnValue);
                                                     }
                                                     else
                                                     {
-                                                        // First argument 0, which is the unlock side of the
-                                                        // pair. It must come before the call with 1 below
-                                                        // for the tag to end up locked.
-                                                        returnValue = prntTestDemo.PrintLab.PTK_SetRFLabelPWAndLockRFLabel(0, 4, "00000000");
+                                                        returnValue = prntTestDemo.PrintLab.PTK_RWRFIDLabel(1, 0, 2, 4, 1, "12345678");
                                                         if (returnValue != 0 && returnValue != 7)
                                                         {
-                                                            showError("PTK_SetRFLabelPWAndLockRFLabel", returnValue);
+                                                            showError("PTK_RWRFIDLabel", returnValue);
                                                         }
                                                         else
                                                         {
@@ -1103,7 +1103,7 @@ namespace PrintTestDemo
                                                     {
                                                         returnValue = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(213 + offsetX), (uint)(149 + offsetY), 2 * dotMultiple, 0,
                                                             E_UTF8("Arial"), 1, 400, false, false, false,
-                                                            E_UTF8("12345678"));
+                                                            E_UTF8("234567"));
                                                         if (returnValue != 0 && returnValue != 7)
                                                         {
                                                             showError("PTK_DrawText_TrueType", returnValue);
@@ -1252,6 +1252,9 @@ namespace PrintTestDemo
                         }
                     }
                 }
+                // showError closes the USB port, not the file port, so the file port is closed here
+                // after a failed step too.
+                prntTestDemo.PrintLab.PTK_CloseTextPort();
             }
         }
     }

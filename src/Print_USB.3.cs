@@ -153,9 +153,8 @@ namespace PrintTestDemo
                     return;
                 }
 
-                // This text is the same on every label, unlike the barcode above it, which carries
-                // the index.
-                ret = PrintLab.PTK_DrawText_TrueType(213 + x, 149 + y, 2 * uDpi, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("12345678"));
+                // This text repeats the barcode above it, index included.
+                ret = PrintLab.PTK_DrawText_TrueType(213 + x, 149 + y, 2 * uDpi, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("234567" + i));
                 if ((ret != 0) && (ret != 7))
                 {
                     showError("PTK_DrawText_TrueType", ret);
@@ -248,8 +247,8 @@ namespace PrintTestDemo
                 }
             }
 
-            // The port is closed only on this success path and on the not-ready path. An early
-            // return after a failed call leaves it open.
+            // The port is closed here on success. An early return after a failed call closes it
+            // through showError.
             PrintLab.PTK_CloseUSBPort();
             MessageBox.Show("Operation successful!");
         }

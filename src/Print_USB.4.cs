@@ -48,8 +48,8 @@ namespace PrintTestDemo
                 string strPrinterStatus = "";
                 nReturn = prntTestDemo.PrintLab.PTK_ErrorReport_USBInterrupt(lpData);
                 // Return code 7 is accepted as success throughout this method, as it is after
-                // every later call. On any other failure the method returns without calling
-                // PTK_CloseUSBPort.
+                // every later call. On any other failure showError closes the port and the
+                // method returns.
                 if (0 != nReturn && 7 != nReturn)
                 {
                     showError("PTK_ErrorReport_USBInterrupt", nReturn);
@@ -316,8 +316,8 @@ namespace PrintTestDemo
                         showError("PTK_PrintLabel", nReturn);
                         return;
                     }
-                    // The port is closed only after a successful print. Error returns after the
-                    // status check leave it open.
+                    // The port is closed here after a successful print. Error returns after the
+                    // status check close it through showError.
                     prntTestDemo.PrintLab.PTK_CloseUSBPort();
                     MessageBox.Show("Operation successful!");
                     return;
@@ -360,7 +360,7 @@ namespace PrintTestDemo
                 string strPrinterStatus = "";
                 nReturn = prntTestDemo.PrintLab.PTK_ErrorReport_USBInterrupt(lpData);
                 // Return code 7 is treated as success here, as it is after every later call. On
-                // any other failure the method returns without closing the port.
+                // any other failure showError closes the port and the method returns.
                 if (0 != nReturn && 7 != nReturn)
                 {
                     showError("PTK_ErrorReport_USBInterrupt", nReturn);
@@ -626,8 +626,7 @@ namespace PrintTestDemo
                         showError("PTK_PrintLabel", nReturn);
                         return;
                     }
-                    // The port is released only on the success path and on the not-ready status
-                    // path.
+                    // The port is released here on success; showError releases it on a failure.
                     prntTestDemo.PrintLab.PTK_CloseUSBPort();
                     MessageBox.Show("Operation successful!");
                     return;

@@ -8,8 +8,8 @@ public partial class Print_USB : Form
     /// <summary>
     /// Builds and prints one fixed sample box label, stopping at the first step whose result is
     /// neither 0 nor 7. Each step runs only after the previous one accepted, so a failure leaves
-    /// later settings and drawing unsent. Only the not-ready check and the success path call
-    /// PTK_CloseUSBPort; every showError return leaves the port as it is.
+    /// later settings and drawing unsent. The not-ready check and the success path call
+    /// PTK_CloseUSBPort, and showError closes the port on every other failure.
     /// </summary>
     private void Electronic_Product_Box_Label_Click(object sender, EventArgs e)
     {
@@ -52,8 +52,8 @@ public partial class Print_USB : Form
         string text = ErrorReport[0].ToString();
         if (!text.Equals("0") && !text.Equals("4") && !text.Equals("7"))
         {
-            // This is the one failure path that closes the port before returning, since the
-            // printer answered but is not in a usable state.
+            // This failure path closes the port itself before returning, since the printer
+            // answered but is not in a usable state.
             prntTestDemo.PrintLab.PTK_CloseUSBPort();
             MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(text) + " (" + text + ")");
             return;

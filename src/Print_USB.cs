@@ -118,9 +118,9 @@ namespace PrintTestDemo
                 return;
             }
 
-            // The port box is filled only when the list has more than one entry. With a single
-            // printer it is left unchanged.
-            if (PrinterList_data.Length > 1)
+            // The port box is filled with the first entry's port, also for a single printer, so no
+            // port from an earlier scan is left in it.
+            if (PrinterList_data.Length > 0)
             {
                 // Only the text after the first '-' is used, and every "USB" in it is removed,
                 // leaving the port number.
@@ -405,7 +405,7 @@ namespace PrintTestDemo
             }
 
             //draw TTF
-            ErrorCode = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(213 + W_Offset), (uint)(149 + H_Offset), (uint)(2 * resolution), 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("12345678"));
+            ErrorCode = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(213 + W_Offset), (uint)(149 + H_Offset), (uint)(2 * resolution), 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("234567"));
             if ((ErrorCode != 0) && (ErrorCode != 7))
             {
                 showError("PTK_DrawText_TrueType", ErrorCode);
