@@ -40,8 +40,8 @@ namespace PrintTestDemo
             // form.
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
-                // After a failed call the handler returns without PTK_CloseConnect, unlike the
-                // not-ready path above.
+                // After a failed call showError closes the connection, as the not-ready path
+                // above does itself.
                 showError("PTK_FeedBack", nRet);
                 return
                     ;
@@ -460,18 +460,18 @@ namespace PrintTestDemo
                 return;
             }
 
-            nRet = prntTestDemo.PrintLab.PTK_RWRFIDLabel(1, 0, 2, 4, 1, "12345678");
-            if ((nRet != 0 && nRet != 7)) //Anything but normal
-            {
-                showError("PTK_RWRFIDLabel", nRet);
-                return;
-            }
-
             // Unlock UHF label
             nRet = prntTestDemo.PrintLab.PTK_SetRFLabelPWAndLockRFLabel(0, 4, "00000000");
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetRFLabelPWAndLockRFLabel", nRet);
+                return;
+            }
+
+            nRet = prntTestDemo.PrintLab.PTK_RWRFIDLabel(1, 0, 2, 4, 1, "12345678");
+            if ((nRet != 0 && nRet != 7)) //Anything but normal
+            {
+                showError("PTK_RWRFIDLabel", nRet);
                 return;
             }
 

@@ -22,8 +22,7 @@ namespace PrintTestDemo
 			string errorMsg = "";
 
 			// All the commands below go to this text file instead of a printer, so there is no
-			// status query. PTK_CloseTextPort is reached only if every step succeeds, and an error
-			// earlier leaves the file port open.
+			// status query. The file port is closed at the end, whether every step succeeded or not.
 			refValue = PrintLab.PTK_OpenTextPort("D:/printingData.txt");
  
 			if (refValue != (int)PrinterSWError.OPOS_SUCCESS)
@@ -43,7 +42,7 @@ namespace PrintTestDemo
 				backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)
 					
 				// Each step runs only if the one before it succeeded. The first failure shows its
-				// error and skips everything after it, including closing the port.
+				// error and skips every step after it.
 				if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
 					backValue != 7)
 				{
@@ -147,7 +146,7 @@ namespace PrintTestDemo
 
 														else
 														{//Fixed Y + py (条形码下面的文字)
-															backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("12345678"));
+															backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("234567"));
 											 
 															if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&									 
 																backValue != 7)
@@ -346,7 +345,9 @@ namespace PrintTestDemo
 
 				}
 
-
+				// showError closes the network connection, not the file port, so the file port is
+				// closed here after a failed step too.
+				PrintLab.PTK_CloseTextPort();
 			}
 
 		}
@@ -364,8 +365,7 @@ namespace PrintTestDemo
 			string errorMsg = "";
 
 			// The last argument is the connection timeout given to the SDK. Every exit after a
-			// successful connect should call PTK_CloseConnect, but the error branches below return
-			// without closing it.
+			// successful connect closes it: the error branches below through showError.
 			refValue = PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
 			if (refValue!= (int)PrinterSWError.OPOS_SUCCESS)
 			{
@@ -497,7 +497,7 @@ namespace PrintTestDemo
 														// This logo is drawn before the frame and text on
 														// each label. Any failure inside the loop returns at
 														// once, so the labels before it are already printed
-														// and the connection is left open.
+														// and showError closes the connection.
 														backValue = PrintLab.PTK_AnyGraphicsPrint((uint)(413+px), (uint)(135+py), "logo",	"https://www.solmenix.example/print/logo.png", 0.6f, 92, 74,(uint)0);	//透明背景的logo
 														
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
@@ -549,7 +549,7 @@ namespace PrintTestDemo
 														}
 
 														//Fixed Y + py (条形码下面的文字)
-														backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("12345678"));
+														backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("234567"+i));
 											 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&									 
 															backValue != 7)

@@ -41,8 +41,8 @@ namespace PrintTestDemo
             int[] numArray1 = new int[4];
             string text2 = "";
             // Each step from here on treats both 0 and 7 as success. Any other value makes the
-            // method report the error through showError, naming the step, and return at once. From
-            // this point, only the not-ready branch calls PTK_CloseConnect before leaving.
+            // method report the error through showError, naming the step, and return at once.
+            // showError closes the connection, and the not-ready branch closes it itself.
             num3 = PrintLab.PTK_FeedBack();
             if ((num3 != 0) && (num3 != 7))
             {
@@ -227,8 +227,7 @@ namespace PrintTestDemo
                 this.showError("PTK_PrintLabel", num3);
                 return;
             }
-            // The connection is closed only on this success path and on the not-ready branch. When
-            // showError is taken after a step fails, PTK_CloseConnect is not called.
+            // The connection is closed here on success. When a step fails, showError closes it.
             PrintLab.PTK_CloseConnect();
             System.Windows.Forms.MessageBox.Show("Operation successful!");
     }

@@ -425,9 +425,9 @@ namespace PrintTestDemo
                                                     else
                                                     {
                                                         //Draw text -Font name is "Arial", height is 2mm, width is default
-                                                        // "12345678" Level angle is 0
+                                                        // "234567" Level angle is 0
                                                         // X = 213, Y = 149
-                                                        nRet = PrintLab.PTK_DrawText_TrueType((uint)(213 + offsetX), (uint)(149 + offsetY), 2 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("12345678"));
+                                                        nRet = PrintLab.PTK_DrawText_TrueType((uint)(213 + offsetX), (uint)(149 + offsetY), 2 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("234567"));
                                                         if (nRet != 0 && nRet != 7)
                                                         {
                                                             showError("PTK_DrawText_TrueType", nRet);

@@ -30,7 +30,7 @@ namespace PrintTestDemo.Tests
         [InlineData("PrintGraphics_base64", Ok, 1, "PTK_AnyGraphicsPrint\t200\t20\tpicture_base64\t80\t80\t0\t000000")]
         [InlineData("EncodeUHFRFID", Ok, 1, "PTK_RWRFIDLabel\t1\t0\t2\t4\t1\t12345678")]
         [InlineData("EncodeAndlock_UHF", Ok, 1, "PTK_SetRFLabelPWAndLockRFLabel\t1\t4\t00000000")]
-        [InlineData("Unlock_Encode_Lock_UHF", Ok, 1, "PTK_SetRFLabelPWAndLockRFLabel\t0\t4\t00000000")]
+        [InlineData("Unlock_Encode_Lock_UHF", Ok, 1, "PTK_SetRFLabelPWAndLockRFLabel\t0\t4\t00000000\nPTK_RWRFIDLabel\t1\t0\t2\t4\t1\t12345678\nPTK_SetRFLabelPWAndLockRFLabel\t1\t4\t00000000\n")]
         [InlineData("EncodeHFRFID", Ok, 1, "PTK_RWHFLabel\tW\t4\t8\t41414141395542687474703A2F2F7777772E62616964752E636F6D3F3D344544")]
         [InlineData("PrintLabels_MultiCol", Ok, 3, "Row 3 Column")]
         [InlineData("EncodeRFID_Print_Job", Ok, 4, "\tSAS7953893020000000143")]
