@@ -10,9 +10,9 @@ namespace PrintTestDemo
         #region
         private void EncodeUHFRFID_Click(object sender, EventArgs e)
         {
-            // h scales millimetre sizes into the units the layout calls take; at h = 12 the label
+            // DOT scales millimetre sizes into the units the layout calls take; at DOT = 12 the label
             // is 19 * 12 = 228 high and 80 * 12 = 960 wide, and the text height is 4 * 12 = 48.
-            uint h = 12;
+            uint DOT = 12;
             int nRetNetConnect = 0;
             string sError = "";
             // Connects with a timeout argument of 2; any non-zero result is turned into a message
@@ -31,7 +31,7 @@ namespace PrintTestDemo
             uint nBitIndy = 0;
 
             int nRet = 0;
-            int[] s = new int[4];
+            int[] RealTimeStatus = new int[4];
             string sRetValues = "";
             // Status must be requested before PTK_ReadData, which fetches the reply this call asks
             // for.
@@ -43,19 +43,17 @@ namespace PrintTestDemo
                 // After a failed call showError closes the connection, as the not-ready path
                 // above does itself.
                 showError("PTK_FeedBack", nRet);
-                return
-                    ;
+                return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(s, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_ReadData", nRet);
-                return
-                    ;
+                return;
             }
             // Only the first of the four returned status values decides readiness; the others are
             // not checked.
-            sRetValues = s[0].ToString();
+            sRetValues = RealTimeStatus[0].ToString();
             //Check the printer status is ready or not .Ready or Printing or Sleeping
             if (!(sRetValues.Equals("0") || sRetValues.Equals("4") ||
                 sRetValues.Equals("7")))
@@ -99,7 +97,7 @@ namespace PrintTestDemo
             }
 
             // Set label gap type, label height and label offset
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * h, 24, 0, false);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * DOT, 24, 0, false);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelHeight", nRet);
@@ -107,7 +105,7 @@ namespace PrintTestDemo
             }
 
             // Set label width
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * h);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * DOT);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelWidth", nRet);
@@ -132,7 +130,7 @@ namespace PrintTestDemo
             }
 
             // Print True Type string
-            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * h, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
+            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_DrawText_TrueType", nRet);
@@ -168,13 +166,12 @@ namespace PrintTestDemo
             }
             //----------------------------------------
             int nRet = 0;
-            int[] s = new int[4];
             // 1024-byte buffer for tag data, and the same 1024 is passed as its length below so
             // the call cannot be told more room than exists.
             byte[] sRetData = new byte[1024];
             string sRetDataStr = "";
-            string tempvalue = "";
-            int[] p = new int[4];
+            string Status = "";
+            int[] RealTimeStatus = new int[4];
             
             nRet = prntTestDemo.PrintLab.PTK_FeedBack();    //Clear the Buffer and check the printer status.If not print,check the printer status 
             if (nRet != 0 && nRet != 7) //Anything but normal
@@ -182,21 +179,20 @@ namespace PrintTestDemo
                 showError("PTK_FeedBack", nRet);
                 return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(p, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                showError("PTK_ReadData", nRet);
-               return
-                   ;
+               return;
             }
-            // Only p[0] is treated as the printer status; readiness is 0 (Ready), 4 (Printing) or
+            // Only RealTimeStatus[0] is treated as the printer status; readiness is 0 (Ready), 4 (Printing) or
             // 7 (Sleeping), matching Status_Explain.
-            tempvalue = p[0].ToString();
-            if (!(tempvalue.Equals("0") || tempvalue.Equals("4") ||
-                tempvalue.Equals("7")))
+            Status = RealTimeStatus[0].ToString();
+            if (!(Status.Equals("0") || Status.Equals("4") ||
+                Status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseConnect();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(tempvalue) + " (" + tempvalue + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(Status) + " (" + Status + ")");
                 return;
             }
 
@@ -229,7 +225,7 @@ namespace PrintTestDemo
         //Encode EPC UHF and lock
         private void EncodeAndlock_UHF_Click(object sender, EventArgs e)
         {
-            uint h = 12;
+            uint DOT = 12;
             int nRetNetConnect = 0;
             string sError = "";
             nRetNetConnect = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
@@ -244,23 +240,21 @@ namespace PrintTestDemo
             uint nBitIndy = 0;
 
             int nRet = 0;
-            int[] s = new int[4];
+            int[] RealTimeStatus = new int[4];
             string sRetValues = "";
             nRet = prntTestDemo.PrintLab.PTK_FeedBack();    //Clear the Buffer and check the printer status.If not print,check the printer status 
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_FeedBack", nRet);
-                return
-                    ;
+                return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(s, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_ReadData", nRet);
-                return
-                    ;
+                return;
             }
-            sRetValues = s[0].ToString();
+            sRetValues = RealTimeStatus[0].ToString();
             //Check the printer status is ready or not .Ready or Printing or Sleeping
             if (!(sRetValues.Equals("0") || sRetValues.Equals("4") ||
                 sRetValues.Equals("7")))
@@ -301,7 +295,7 @@ namespace PrintTestDemo
             }
 
             // Set label gap type, label height and label offset
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * h, 24, 0, false);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * DOT, 24, 0, false);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelHeight", nRet);
@@ -309,7 +303,7 @@ namespace PrintTestDemo
             }
 
             // Set label width
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * h);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * DOT);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelWidth", nRet);
@@ -341,7 +335,7 @@ namespace PrintTestDemo
             }
 
             // Print True Type string
-            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * h, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
+            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_DrawText_TrueType", nRet);
@@ -365,7 +359,7 @@ namespace PrintTestDemo
         //Unlock, encode and lock UHF
         private void Unlock_Encode_Lock_UHF_Click(object sender, EventArgs e)
         {
-            uint h = 12;
+            uint DOT = 12;
             int nRetNetConnect = 0;
             string sError = "";
             nRetNetConnect = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
@@ -380,23 +374,21 @@ namespace PrintTestDemo
             uint nBitIndy = 0;
 
             int nRet = 0;
-            int[] s = new int[4];
+            int[] RealTimeStatus = new int[4];
             string sRetValues = "";
             nRet = prntTestDemo.PrintLab.PTK_FeedBack();    //Clear the Buffer and check the printer status.If not print,check the printer status 
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_FeedBack", nRet);
-                return
-                    ;
+                return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(s, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_ReadData", nRet);
-                return
-                    ;
+                return;
             }
-            sRetValues = s[0].ToString();
+            sRetValues = RealTimeStatus[0].ToString();
             //Check the printer status is ready or not .Ready or Printing or Sleeping
             if (!(sRetValues.Equals("0") || sRetValues.Equals("4") ||
                 sRetValues.Equals("7")))
@@ -437,7 +429,7 @@ namespace PrintTestDemo
             }
 
             // Set label gap type, label height and label offset
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * h, 24, 0, false);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * DOT, 24, 0, false);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelHeight", nRet);
@@ -445,7 +437,7 @@ namespace PrintTestDemo
             }
 
             // Set label width
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * h);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(80 * DOT);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelWidth", nRet);
@@ -484,7 +476,7 @@ namespace PrintTestDemo
             }
 
             // Print True Type string
-            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * h, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
+            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 60 + nBitIndy, 4 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_DrawText_TrueType", nRet);
@@ -507,7 +499,7 @@ namespace PrintTestDemo
 
         private void EncodeHFRFID_Click(object sender, EventArgs e)
         {
-            uint h = 12;
+            uint DOT = 12;
             int nRetNetConnect = 0;
             string sError = "";
             nRetNetConnect = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
@@ -522,23 +514,21 @@ namespace PrintTestDemo
             uint nBitIndy = 0;
 
             int nRet = 0;
-            int[] s = new int[4];
+            int[] RealTimeStatus = new int[4];
             string sRetValues = "";
             nRet = prntTestDemo.PrintLab.PTK_FeedBack();    //Clear the Buffer and check the printer status.If not print,check the printer status 
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_FeedBack", nRet);
-                return
-                    ;
+                return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(s, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_ReadData", nRet);
-                return
-                    ;
+                return;
             }
-            sRetValues = s[0].ToString();
+            sRetValues = RealTimeStatus[0].ToString();
             //Check the printer status is ready or not .Ready or Printing or Sleeping
             if (!(sRetValues.Equals("0") || sRetValues.Equals("4") ||
                 sRetValues.Equals("7")))
@@ -579,7 +569,7 @@ namespace PrintTestDemo
             }
 
             // Set label gap type, label height and label offset
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(29 * h, 24, 0, false);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelHeight(29 * DOT, 24, 0, false);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelHeight", nRet);
@@ -587,7 +577,7 @@ namespace PrintTestDemo
             }
 
             // Set label width
-            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(59 * h);
+            nRet = prntTestDemo.PrintLab.PTK_SetLabelWidth(59 * DOT);
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_SetLabelWidth", nRet);
@@ -612,7 +602,7 @@ namespace PrintTestDemo
             }
 
             // Print True Type string
-            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 10 + nBitIndy, 4 * h, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
+            nRet = prntTestDemo.PrintLab.PTK_DrawText_TrueType(80 + nBitIndx, 10 + nBitIndy, 4 * DOT, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("SOLMENIX Technology Development Co., Ltd."));
             if ((nRet != 0 && nRet != 7)) //Anything but normal
             {
                 showError("PTK_DrawText_TrueType", nRet);
@@ -639,10 +629,8 @@ namespace PrintTestDemo
             string sError = "";
             int nRet = 0;
             byte[] Ret_Data = new byte[1024];
-            // sRetData is not used in this handler; results come back in Ret_Data.
-            byte[] sRetData = new byte[10];
             string sRetDataStr = "";
-            string tempvalue = "";
+            string Status = "";
             nRetNetConnect = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
             
             if (nRetNetConnect != 0)
@@ -651,14 +639,14 @@ namespace PrintTestDemo
                 MessageBox.Show(sError);
                 return;
             }
-            int[] p = new int[4];
+            int[] RealTimeStatus = new int[4];
             nRet = prntTestDemo.PrintLab.PTK_FeedBack();    //Clear the Buffer and check the printer status.If not print,check the printer status 
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_FeedBack", nRet);
                 return;
             }
-            nRet = prntTestDemo.PrintLab.PTK_ReadData(p, 4);
+            nRet = prntTestDemo.PrintLab.PTK_ReadData(RealTimeStatus, 4);
             if (nRet != 0 && nRet != 7) //Anything but normal
             {
                 showError("PTK_ReadData", nRet);
@@ -666,12 +654,12 @@ namespace PrintTestDemo
             }
             // Same readiness rule as the other handlers: 0, 4 or 7 continue, anything else closes
             // the connection and reports the code.
-            tempvalue = p[0].ToString();
-            if (!(tempvalue.Equals("0") || tempvalue.Equals("4") ||
-                tempvalue.Equals("7")))
+            Status = RealTimeStatus[0].ToString();
+            if (!(Status.Equals("0") || Status.Equals("4") ||
+                Status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseConnect();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(tempvalue) + " (" + tempvalue + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(Status) + " (" + Status + ")");
                 return;
             }
 

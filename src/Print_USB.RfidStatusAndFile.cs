@@ -187,8 +187,8 @@ namespace PrintTestDemo
                 int[] errorReport = new int[4];
                 // Sized to match the 1024 passed as the buffer length in the read call, so the
                 // library cannot be told it has more room than exists.
-                byte[] m_str = new byte[1024];
-                string str = "";
+                byte[] rfidData = new byte[1024];
+                string rfidDataStr = "";
                 string error = "";
                 returnValue = prntTestDemo.PrintLab.PTK_ErrorReport_USBInterrupt(errorReport);
                 if (returnValue != 0 && returnValue != 7)
@@ -212,26 +212,26 @@ namespace PrintTestDemo
                         }
                         else
                         {
-                            // Reads from the tag into m_str. The length argument must not exceed
-                            // m_str's size.
-                            returnValue = prntTestDemo.PrintLab.PTK_ReadRFIDLabelData(2, 0, 1, m_str, 1024);
+                            // Reads from the tag into rfidData. The length argument must not exceed
+                            // rfidData's size.
+                            returnValue = prntTestDemo.PrintLab.PTK_ReadRFIDLabelData(2, 0, 1, rfidData, 1024);
                             if (returnValue != 0 && returnValue != 7)
                             {
                                 // On failure, the library's last error code is added to the name
                                 // shown, so the message carries both the return value and that
                                 // code.
-                                int PTK_GetLastError = prntTestDemo.PrintLab.PTK_GetLastError();
-                                string returnValue1 = prntTestDemo.PrintLab.PTK_GetLastError().ToString();
-                                showError("PTK_ReadRFIDLabelData:" + PTK_GetLastError + "PTK_GetLastError:" + returnValue1, returnValue);
+                                int lastError = prntTestDemo.PrintLab.PTK_GetLastError();
+                                string lastErrorText = prntTestDemo.PrintLab.PTK_GetLastError().ToString();
+                                showError("PTK_ReadRFIDLabelData:" + lastError + "PTK_GetLastError:" + lastErrorText, returnValue);
                             }
                             else
                             {
                                 // Encoding.Default is the system ANSI code page. Trim removes the
                                 // zero bytes around the data; without it, the unused part of the
                                 // 1024-byte buffer would appear in the message.
-                                str = Encoding.Default.GetString(m_str).Trim('\0'); 
+                                rfidDataStr = Encoding.Default.GetString(rfidData).Trim('\0'); 
                                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                                MessageBox.Show("RFID data read successfully: " + str);
+                                MessageBox.Show("RFID data read successfully: " + rfidDataStr);
                             }
                         }
                     }
@@ -679,17 +679,16 @@ namespace PrintTestDemo
         }
 
         /// <summary>
-        /// Reads the HF tag UID with mode 'N' into m_str and shows it as ANSI text with the zero
+        /// Reads the HF tag UID with mode 'N' into rfidData and shows it as ANSI text with the zero
         /// bytes removed.
         /// </summary>
         private void ReadHFRFIDData_Click(object sender, EventArgs e)
         {
             int res = 0;
             string output_content = "";
-            byte[] m_str = new byte[1024];
-            byte[] UI = new byte[10];
+            byte[] rfidData = new byte[1024];
             int[] errorReport = new int[4];
-            string str = "";
+            string rfidDataStr = "";
             string error = "";
             int returnValue = 0;
             res = prntTestDemo.PrintLab.PTK_OpenUSBPort(0XFF);
@@ -722,10 +721,10 @@ namespace PrintTestDemo
                         }
                         else
                         {
-                            // 0x100 is 256, the length passed for the 1024-byte buffer, so at most
+                            // 256 is the length passed for the 1024-byte buffer, so at most
                             // 256 bytes are asked for. On failure, the name shown is
                             // "PTK_ReadHFLabelData".
-                            returnValue = prntTestDemo.PrintLab.PTK_ReadHFLabeUID('N', m_str, 0x100);
+                            returnValue = prntTestDemo.PrintLab.PTK_ReadHFLabeUID('N', rfidData, 256);
                             if (returnValue != 0 && returnValue != 7)
                             {
                                 showError("PTK_ReadHFLabelData", returnValue);
@@ -734,9 +733,9 @@ namespace PrintTestDemo
                             {
                                 // Bytes past the returned UID stay zero from allocation, and Trim
                                 // drops them.
-                                str = Encoding.Default.GetString(m_str).Trim('\0');
+                                rfidDataStr = Encoding.Default.GetString(rfidData).Trim('\0');
                                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                                MessageBox.Show("HF RFID data read successfully: " + str);
+                                MessageBox.Show("HF RFID data read successfully: " + rfidDataStr);
                             }
                         }
                     }
@@ -752,7 +751,6 @@ namespace PrintTestDemo
         {
             int res = 0;
             string output_content = "";
-            byte[] UI = new byte[10];
             int[] errorReport = new int[4];
             string error = "";
             int returnValue = 0;
