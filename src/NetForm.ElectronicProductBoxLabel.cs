@@ -28,9 +28,9 @@ namespace PrintTestDemo
             }
 
             int status;
-            int a, b;
-            int[] paperStatus = new int[4];
-            string paperSensor = "";
+            int offsetX, offsetY;
+            int[] statusData = new int[4];
+            string statusText = "";
 
             // Printer status is requested first, and PTK_ReadData below collects the reply. The
             // request must come before the read, or there is nothing to read.
@@ -42,22 +42,22 @@ namespace PrintTestDemo
 
             else
             {
-                // Reads up to 4 status values into paperStatus. Only element 0 is checked
+                // Reads up to 4 status values into statusData. Only element 0 is checked
                 // afterwards.
-                status = prntTestDemo.PrintLab.PTK_ReadData(paperStatus, 4);
+                status = prntTestDemo.PrintLab.PTK_ReadData(statusData, 4);
                 if (status != 0 && status != 7)
                     showError("PTK_ReadData", status);
 
                 else
                 {
-                    paperSensor = paperStatus[0].ToString() ?? "";
+                    statusText = statusData[0].ToString();
                     // Only sensor values 0, 4 and 7 let printing go on. Any other value closes the
                     // connection and reports the value, together with its text from
                     // Status_Explain, before returning.
-                    if (!paperSensor.Equals("0") && !paperSensor.Equals("4") && !paperSensor.Equals("7"))
+                    if (!statusText.Equals("0") && !statusText.Equals("4") && !statusText.Equals("7"))
                     {
                         prntTestDemo.PrintLab.PTK_CloseConnect();
-                        MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(paperSensor) + " (" + paperSensor + ")");
+                        MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(statusText) + " (" + statusText + ")");
                         return;
                     }
 
@@ -115,16 +115,16 @@ namespace PrintTestDemo
 
                                             else
                                             {
-                                                // a and b are offsets added to every x and y below.
+                                                // offsetX and offsetY are offsets added to every x and y below.
                                                 // They are both 0 here, but changing them moves the
                                                 // whole layout as one block.
-                                                a = 0;
-                                                b = 0;
+                                                offsetX = 0;
+                                                offsetY = 0;
                                                 // Lines are drawn as filled boxes (x, y, width,
                                                 // height). A width of 4 gives a vertical line and a
                                                 // height of 4 gives a horizontal one. Here the left
                                                 // border runs from y = 3 down to y = 1136.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 25), (uint)(b + 3), 4, 1133); //垂直-左边黑色边框竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 25), (uint)(offsetY + 3), 4, 1133); //垂直-左边黑色边框竖线
                                                 // From here on, each failed drawing call shows the
                                                 // error and returns at once, so a partly drawn label
                                                 // is never printed.
@@ -138,28 +138,28 @@ namespace PrintTestDemo
                                                 // 688, 759, 852, 943, 1027 and 1078 divide the label
                                                 // into the grid rows. Each text's y must stay
                                                 // between the two rules of its row.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 252), (uint)1191, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 252), 1191, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 383), (uint)1191, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 383), 1191, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 639), (uint)1190, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 639), 1190, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 28), (uint)(b + 1027), (uint)1190, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 28), (uint)(offsetY + 1027), 1190, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -170,49 +170,49 @@ namespace PrintTestDemo
                                                 // about 860 dots wide. They stop near the vertical
                                                 // divider at x = 886, which keeps the right-hand
                                                 // column open across those rows.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 28), (uint)(b + 530), (uint)860, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 28), (uint)(offsetY + 530), 860, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 30), (uint)(b + 759), (uint)1187, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 30), (uint)(offsetY + 759), 1187, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 943), (uint)1193, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 943), 1193, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 28), (uint)(b + 1078), (uint)1189, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 28), (uint)(offsetY + 1078), 1189, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 456), (uint)(b + 945), (uint)4, (uint)134); //垂直小竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 456), (uint)(offsetY + 945), 4, 134); //垂直小竖线
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 672), (uint)(b + 947), (uint)4, (uint)135); //垂直小竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 672), (uint)(offsetY + 947), 4, 135); //垂直小竖线
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 912), (uint)(b + 947), (uint)4, (uint)134); //垂直小竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 912), (uint)(offsetY + 947), 4, 134); //垂直小竖线
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -222,42 +222,42 @@ namespace PrintTestDemo
                                                 // Top border at y = 2. Together with the left border
                                                 // at x = 25, the right border at x = 1216 and the
                                                 // bottom rule at y = 1136, it frames the grid.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 2), (uint)1190, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 2), 1190, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 508), (uint)(b + 124), (uint)4, (uint)130); //垂直小竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 508), (uint)(offsetY + 124), 4, 130); //垂直小竖线
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 755), (uint)(b + 120), (uint)4, (uint)134); //垂直小竖线
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 755), (uint)(offsetY + 120), 4, 134); //垂直小竖线
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 26), (uint)(b + 322), (uint)859, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 26), (uint)(offsetY + 322), 859, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 454), (uint)860, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 454), 860, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 28), (uint)(b + 589), (uint)1190, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 28), (uint)(offsetY + 589), 1190, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -267,14 +267,14 @@ namespace PrintTestDemo
                                                 // This vertical divider runs from y = 254 to 588
                                                 // (254 + 334). That ends at the rule at y = 589, so
                                                 // the right column covers only those rows.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 886), (uint)(b + 254), (uint)4, (uint)334);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 886), (uint)(offsetY + 254), 4, 334);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 688), (uint)1191, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 688), 1191, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -284,7 +284,7 @@ namespace PrintTestDemo
                                                 // This divider spans from y = 2 to 384, which
                                                 // reaches the rule at y = 383 and closes the
                                                 // top-left cells.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 304), (uint)(b + 2), (uint)4, (uint)382);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 304), (uint)(offsetY + 2), 4, 382);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -294,14 +294,14 @@ namespace PrintTestDemo
                                                 // This divider spans from y = 384 to 942, which
                                                 // reaches the rule at y = 943 and separates the
                                                 // field names from their values in the middle rows.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 417), (uint)(b + 384), (uint)4, (uint)558);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 417), (uint)(offsetY + 384), 4, 558);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 25), (uint)(b + 852), (uint)1192, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 25), (uint)(offsetY + 852), 1192, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -311,28 +311,28 @@ namespace PrintTestDemo
                                                 // The small vertical dividers starting near y = 945
                                                 // split the weight and volume row into columns at x
                                                 // = 236, 456, 672 and 912.
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 236), (uint)(b + 947), (uint)4, (uint)188);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 236), (uint)(offsetY + 947), 4, 188);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 121), (uint)1190, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 121), 1190, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 1216), (uint)(b + 4), (uint)4, (uint)1133);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 1216), (uint)(offsetY + 4), 4, 1133);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(a + 27), (uint)(b + 1136), (uint)1191, (uint)4);
+                                                status = prntTestDemo.PrintLab.PTK_DrawLineOr((uint)(offsetX + 27), (uint)(offsetY + 1136), 1191, 4);
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawLineOr", status);
@@ -344,7 +344,7 @@ namespace PrintTestDemo
                                                 // encoded data will disagree. Its height of 40 dots
                                                 // puts it at y 867 to 907, so the text starts just
                                                 // below it.
-                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(a + 574), (uint)(b + 867), (uint)0, "1", (uint)2, (uint)6, (uint)40, 'N', E_UTF8("13E1028BTS0002649"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(offsetX + 574), (uint)(offsetY + 867), 0, "1", 2, 6, 40, 'N', E_UTF8("13E1028BTS0002649"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawBarcode", status);
@@ -353,7 +353,7 @@ namespace PrintTestDemo
 
                                                 // Drawn at y = 776 with a height of 45 dots. The
                                                 // caption text below depends on that height.
-                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(a + 649), (uint)(b + 776), 0, "E30", 3, 9, 45, 'N', E_UTF8("693303722555"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(offsetX + 649), (uint)(offsetY + 776), 0, "E30", 3, 9, 45, 'N', E_UTF8("693303722555"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawBarcode", status);
@@ -364,7 +364,7 @@ namespace PrintTestDemo
                                                 // top plus its height, plus a 2-dot gap. If the
                                                 // barcode height or y changes, this sum must change
                                                 // with it.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 649), (uint)(b + 776 + 45 + 2), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("693303722555"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 649), (uint)(offsetY + 776 + 45 + 2), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("693303722555"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -373,7 +373,7 @@ namespace PrintTestDemo
 
                                                 // Drawn at y = 700 with a height of 40 dots, ending
                                                 // at 740. Its caption below starts exactly at 740.
-                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(a + 638), (uint)(b + 700), 0, "UA0", 3, 9, 40, 'N', E_UTF8("19028010145"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(offsetX + 638), (uint)(offsetY + 700), 0, "UA0", 3, 9, 40, 'N', E_UTF8("19028010145"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawBarcode", status);
@@ -383,7 +383,7 @@ namespace PrintTestDemo
                                                 // The caption y is 700 + 40 = 740, directly under
                                                 // the barcode with no gap. The string must stay
                                                 // equal to the encoded barcode value.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 638), (uint)(b + 700 + 40), 25, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("19028010145"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 638), (uint)(offsetY + 700 + 40), 25, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("19028010145"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -394,49 +394,49 @@ namespace PrintTestDemo
                                                 // then character height in dots, then Arial with the
                                                 // same remaining flags. Only the position, the
                                                 // height and the string change from call to call.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 107), (uint)(b + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Model"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 107), (uint)(offsetY + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Model"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 69), (uint)(b + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Code"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 69), (uint)(offsetY + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Code"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 351), (uint)(b + 175), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("E1088BT"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 351), (uint)(offsetY + 175), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("E1088BT"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 566), (uint)(b + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Name"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 566), (uint)(offsetY + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Name"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 535), (uint)(b + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Name"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 535), (uint)(offsetY + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Name"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 791), (uint)(b + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Northbay Sample Bluetooth "));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 791), (uint)(offsetY + 149), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Northbay Sample Bluetooth "));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 103), (uint)(b + 1081), 25, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Remark"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 103), (uint)(offsetY + 1081), 25, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Remark"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -446,21 +446,21 @@ namespace PrintTestDemo
                                                 // A larger character height (33) than the label
                                                 // above it at y = 1081. The two lines overlap if the
                                                 // heights grow.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 69), (uint)(b + 1104), 33, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Remark"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 69), (uint)(offsetY + 1104), 33, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Remark"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 59), (uint)(b + 269), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Purchase Order No. / PO"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 59), (uint)(offsetY + 269), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Purchase Order No. / PO"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 65), (uint)(b + 332), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Packing Spec / Q'ty"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 65), (uint)(offsetY + 332), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Packing Spec / Q'ty"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -470,7 +470,7 @@ namespace PrintTestDemo
                                                 // The leading spaces in this string shift the text
                                                 // to the right inside its cell. Trimming them moves
                                                 // the printed value.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 463), (uint)(b + 333), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("  60PCS/Carton"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 463), (uint)(offsetY + 333), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("  60PCS/Carton"));
 
                                                 if (status != 0 && status != 7)
                                                 {
@@ -478,146 +478,146 @@ namespace PrintTestDemo
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 950), (uint)(b + 321), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Color"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 950), (uint)(offsetY + 321), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Color"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 76), (uint)(b + 400), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Part No. / PN"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 76), (uint)(offsetY + 400), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Part No. / PN"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 54), (uint)(b + 469), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Outer Size(cm*cm*cm)"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 54), (uint)(offsetY + 469), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Outer Size(cm*cm*cm)"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 55), (uint)(b + 540), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Inspector"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 55), (uint)(offsetY + 540), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Inspector"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 58), (uint)(b + 596), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Lot No."));
-                                                if (status != 0 && status != 7)
-                                                {
-                                                    showError("PTK_DrawText_TrueType", status);
-                                                    return;
-                                                }
-
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 47), (uint)(b + 645), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Ex-factory Date"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 58), (uint)(offsetY + 596), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Lot No."));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 146), (uint)(b + 702), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("UPC code"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 47), (uint)(offsetY + 645), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Ex-factory Date"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 153), (uint)(b + 767), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Barcode"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 146), (uint)(offsetY + 702), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("UPC code"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 94), (uint)(b + 804), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Commercial Code"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 153), (uint)(offsetY + 767), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Barcode"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 185), (uint)(b + 862), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Carton No."));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 94), (uint)(offsetY + 804), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Commercial Code"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 94), (uint)(b + 903), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Commodity Code"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 185), (uint)(offsetY + 862), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Carton No."));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 65), (uint)(b + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Gross Weight (Kg)"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 94), (uint)(offsetY + 903), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Commodity Code"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 96), (uint)(b + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("G.W"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 65), (uint)(offsetY + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Gross Weight (Kg)"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 278), (uint)(b + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Net Weight (Kg)"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 96), (uint)(offsetY + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("G.W"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 495), (uint)(b + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Volume (m3)"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 278), (uint)(offsetY + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Net Weight (Kg)"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 535), (uint)(b + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Bulk"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 495), (uint)(offsetY + 953), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Volume (m3)"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 324), (uint)(b + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("N.W."));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 535), (uint)(offsetY + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Bulk"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 748), (uint)(b + 950), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Destination"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 324), (uint)(offsetY + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("N.W."));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 714), (uint)(b + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Destination "));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 748), (uint)(offsetY + 950), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Destination"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 1026), (uint)(b + 950), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Warehouse"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 714), (uint)(offsetY + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Destination "));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 977), (uint)(b + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Warehouse"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 1026), (uint)(offsetY + 950), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Warehouse"));
+                                                if (status != 0 && status != 7)
+                                                {
+                                                    showError("PTK_DrawText_TrueType", status);
+                                                    return;
+                                                }
+
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 977), (uint)(offsetY + 986), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Warehouse"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -627,28 +627,28 @@ namespace PrintTestDemo
                                                 // Header lines use larger character heights (42 and
                                                 // 38) and sit between the top border at y = 2 and
                                                 // the rule at y = 121.
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 568), (uint)(b + 14), 42, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Northbay Audio Co., Ltd."));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 568), (uint)(offsetY + 14), 42, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Northbay Audio Co., Ltd."));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 448), (uint)(b + 62), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("NORTHBAY Audio Limited"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 448), (uint)(offsetY + 62), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("NORTHBAY Audio Limited"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 539), (uint)(b + 400), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("9900100514-1"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 539), (uint)(offsetY + 400), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("9900100514-1"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 530), (uint)(b + 476), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("51.5*36.0*43.5cm"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 530), (uint)(offsetY + 476), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("51.5*36.0*43.5cm"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -657,7 +657,7 @@ namespace PrintTestDemo
 
                                                 // This value has to stay identical to the data of
                                                 // the barcode drawn at (574, 867).
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 646), (uint)(b + 907), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("13E1028BTS0002649"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 646), (uint)(offsetY + 907), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("13E1028BTS0002649"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
@@ -665,49 +665,49 @@ namespace PrintTestDemo
                                                 }
 
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 793), (uint)(b + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("In-ear Headphones "));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 793), (uint)(offsetY + 194), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("In-ear Headphones "));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 540), (uint)(b + 1037), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("0.08"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 540), (uint)(offsetY + 1037), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("0.08"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 950), (uint)(b + 477), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Titanium"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 950), (uint)(offsetY + 477), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Titanium"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 552), (uint)(b + 542), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Alex Moreno"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 552), (uint)(offsetY + 542), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Alex Moreno"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 985), (uint)(b + 280), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Color"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 985), (uint)(offsetY + 280), 30, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product Color"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 81), (uint)(b + 1036), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("12.00"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 81), (uint)(offsetY + 1036), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("12.00"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);
                                                     return;
                                                 }
 
-                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(a + 311), (uint)(b + 1036), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("10.65"));
+                                                status = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(offsetX + 311), (uint)(offsetY + 1036), 29, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("10.65"));
                                                 if (status != 0 && status != 7)
                                                 {
                                                     showError("PTK_DrawText_TrueType", status);

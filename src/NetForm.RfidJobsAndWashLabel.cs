@@ -39,8 +39,8 @@ namespace PrintTestDemo
 
             // Both offsets are zero, so every X and Y below is the literal layout position;
             // changing one shifts the text and QR code together.
-            int noOffset = 0;
-            int startPos = 0;
+            int offsetX = 0;
+            int offsetY = 0;
             int[] pData = new int[4];
 
             // Every call in this method treats both 0 and 7 as success, so a result of 7 never
@@ -139,8 +139,8 @@ namespace PrintTestDemo
 
                 //TrueType文字描述
                 ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType(
-                    (uint)(93 + noOffset), //坐標X
-                    (uint)(65 + startPos), //坐標Y
+                    (uint)(93 + offsetX), //坐標X
+                    (uint)(65 + offsetY), //坐標Y
                     53,//字體高度
                     0,//橫向放大倍數（大於等於0)(可不設置直接設置下一項的參數，實際傳的是orientation字符可傳空)
                     E_UTF8("Arial"),//字體名稱 這個參數不知道可以看DLL包或者幫助指南的字體列表
@@ -159,8 +159,8 @@ namespace PrintTestDemo
 
                 //QR Code二維碼描述
                 ret = prntTestDemo.PrintLab.PTK_DrawBar2D_QR(
-                     (uint)(23 + noOffset), //坐標X
-                     (uint)(61 + startPos), //坐標Y
+                     (uint)(23 + offsetX), //坐標X
+                     (uint)(61 + offsetY), //坐標Y
                      0,//旋轉角度
                      0,//水平放大倍數
                      0,//垂直放大倍數
@@ -216,10 +216,10 @@ namespace PrintTestDemo
             byte[] rfidBackData = new byte[1024];
             string rfidResult = "";
 
-            int noOffset = 0;
-            int startPos = 0;
+            int offsetX = 0;
+            int offsetY = 0;
             int[] pData = new int[4];
-            string getStrV = "";
+            string printerResult = "";
 
             ret = prntTestDemo.PrintLab.PTK_FeedBack();
             if (ret != 0 && ret != 7)
@@ -235,12 +235,12 @@ namespace PrintTestDemo
                 return;
             }
 
-            getStrV = pData[0].ToString();
+            printerResult = pData[0].ToString();
             // Uses the same ready states, 0, 4 and 7, as the other two jobs.
-            if (!getStrV.Equals("0") && !getStrV.Equals("4") && !getStrV.Equals("7"))
+            if (!printerResult.Equals("0") && !printerResult.Equals("4") && !printerResult.Equals("7"))
             {
                 prntTestDemo.PrintLab.PTK_CloseConnect();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(getStrV) + " (" + getStrV + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printerResult) + " (" + printerResult + ")");
                 return;
             }
 
@@ -298,8 +298,8 @@ namespace PrintTestDemo
                 return;
             }
             ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType(
-                (uint)(93 + noOffset),
-                (uint)(65 + startPos),
+                (uint)(93 + offsetX),
+                (uint)(65 + offsetY),
                 53, 0,
                 E_UTF8("Arial"), 1, 400,
                 false, false, false,
@@ -310,7 +310,7 @@ namespace PrintTestDemo
                 return;
             }
 
-            ret = prntTestDemo.PrintLab.PTK_DrawBar2D_QR((uint)(23 + noOffset), (uint)(61 + startPos), 0, 0, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawBar2D_QR((uint)(23 + offsetX), (uint)(61 + offsetY), 0, 0, 0,
                 3, 4, 1, 8, E_UTF8("SAS795389302000000014"));
             if (ret != 0 && ret != 7)
             {
@@ -350,10 +350,10 @@ namespace PrintTestDemo
             }
 
             // With both offsets zero, every coordinate below is the absolute layout position.
-            int noOffset = 0;
-            int startPos = 0;
+            int offsetX = 0;
+            int offsetY = 0;
             int[] pData = new int[4];
-            string getStrV = "";
+            string printerResult = "";
 
             // 教學清單1.4 狀態檢查（Feedback + ReadData） 
             ret = prntTestDemo.PrintLab.PTK_FeedBack();
@@ -369,11 +369,11 @@ namespace PrintTestDemo
                 return;
             }
 
-            getStrV = pData[0].ToString();
-            if (!getStrV.Equals("0") && !getStrV.Equals("4") && !getStrV.Equals("7"))
+            printerResult = pData[0].ToString();
+            if (!printerResult.Equals("0") && !printerResult.Equals("4") && !printerResult.Equals("7"))
             {
                 prntTestDemo.PrintLab.PTK_CloseConnect();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(getStrV) + " (" + getStrV + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printerResult) + " (" + printerResult + ")");
                 return;
             }
 
@@ -417,14 +417,14 @@ namespace PrintTestDemo
                 return;
             }
             // E30 條碼
-            ret = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(21 + noOffset), (uint)(827 + startPos), 0, "E30", 3, 9, 81, 'N', E_UTF8("694773135006"));
+            ret = prntTestDemo.PrintLab.PTK_DrawBarcode((uint)(21 + offsetX), (uint)(827 + offsetY), 0, "E30", 3, 9, 81, 'N', E_UTF8("694773135006"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawBarcode", ret);
                 return;
             }
             // 纯文本
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(21 + noOffset), (uint)(912 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(21 + offsetX), (uint)(912 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("694773135006"));
             if (ret != 0 && ret != 7)
             {
@@ -433,77 +433,77 @@ namespace PrintTestDemo
             }
 
             // 2) 文字内容
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(102 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(102 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Brand: POSTEK"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(137 + startPos), 33, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(137 + offsetY), 33, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product: Short-sleeve shirt"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(175 + startPos), 33, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(175 + offsetY), 33, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Grade: First class"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(214 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(214 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Inspector: 008"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(248 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(248 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Standard: GB/T2660-2008"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(283 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(283 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Item No.: X112920392-B3"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(317 + startPos), 33, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(317 + offsetY), 33, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Size: 180/96A(52)"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(356 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(356 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Color: Black"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(391 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(391 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Fabric: 100% Cotton"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(425 + startPos), 33, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(425 + offsetY), 33, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Safety category: Class B (direct skin contact)"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + noOffset), (uint)(464 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(19 + offsetX), (uint)(464 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Care instructions:"));
             if (ret != 0 && ret != 7)
             {
@@ -513,56 +513,56 @@ namespace PrintTestDemo
             // The care lines at X 119 are placed to the right of the symbol images drawn at X 16
             // to 42. Their Y values are not in drawing order, so each one has to be matched to its
             // symbol by position rather than by where it appears in the code.
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(503 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(503 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Max wash temperature 30C"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(533 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(533 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Gentle cycle"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(591 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(591 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Do not bleach"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(85 + noOffset), (uint)(939 + startPos), 44, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(85 + offsetX), (uint)(939 + offsetY), 44, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Origin: Guangzhou"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(774 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(774 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Normal dry clean"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(699 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(699 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Iron soleplate"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(651 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(651 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Hang to dry"));
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_DrawText_TrueType", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + noOffset), (uint)(730 + startPos), 29, 0,
+            ret = prntTestDemo.PrintLab.PTK_DrawText_TrueType((uint)(119 + offsetX), (uint)(730 + offsetY), 29, 0,
                 E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Max temperature 150C"));
             if (ret != 0 && ret != 7)
             {
@@ -572,35 +572,35 @@ namespace PrintTestDemo
 
             // This image path is relative to the process working directory, while the other images
             // are built from CurrentDirectory, so this one can resolve to a different folder.
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(32 + noOffset), (uint)(510 + startPos), "WT30",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(32 + offsetX), (uint)(510 + offsetY), "WT30",
                 "./logo/WT30.bmp", 0.2f, 82, 49, 0);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_AnyGraphicsPrint", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(32 + noOffset), (uint)(588 + startPos), "DoNotBleach",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(32 + offsetX), (uint)(588 + offsetY), "DoNotBleach",
                 this.CurrentDirectory + "\\logo\\DoNotBleach.bmp", 0.17f, 92, 74, 0);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_AnyGraphicsPrint", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(42 + noOffset), (uint)(646 + startPos), "HangToDry",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(42 + offsetX), (uint)(646 + offsetY), "HangToDry",
                 this.CurrentDirectory + "\\logo\\HangToDry.bmp", 0.15f, 82, 49, 0);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_AnyGraphicsPrint", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(37 + noOffset), (uint)(710 + startPos), "hot150",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(37 + offsetX), (uint)(710 + offsetY), "hot150",
                 this.CurrentDirectory + "\\logo\\hot150.bmp", 0.19f, 92, 74, 0);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_AnyGraphicsPrint", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(42 + noOffset), (uint)(759 + startPos), "DryCleaning",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(42 + offsetX), (uint)(759 + offsetY), "DryCleaning",
                 this.CurrentDirectory + "\\logo\\DryCleaning.bmp", 0.14f, 92, 74, 0);
             if (ret != 0 && ret != 7)
             {
@@ -609,7 +609,7 @@ namespace PrintTestDemo
             }
             // The header image is drawn last but sits at the top, Y 33, above the first text line
             // at Y 102.
-            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(16 + noOffset), (uint)(33 + startPos), "logo",
+            ret = prntTestDemo.PrintLab.PTK_AnyGraphicsPrint((uint)(16 + offsetX), (uint)(33 + offsetY), "logo",
                 this.CurrentDirectory + "\\logo\\logo.jpg", 0.8f, 92, 74, 0);
             if (ret != 0 && ret != 7)
             {
