@@ -40,10 +40,9 @@ namespace PrintTestDemo
 
             // Every drawing position below is written as an offset from iCenterX/iCenterY.
             // Changing these two values moves the whole layout together.
-            int iCenterX, iCenterY, iRotation;
+            int iCenterX, iCenterY;
             iCenterX = 0;
             iCenterY = 0;
-            iRotation = 0;
 
 
             // Only element 0 is read, as the status code. The array length and the count passed to
@@ -291,10 +290,9 @@ namespace PrintTestDemo
             }
 
 
-            int iCenterX, iCenterY, iRotation;
+            int iCenterX, iCenterY;
             iCenterX = 0;
             iCenterY = 0;
-            iRotation = 0;
 
             int[] lReadData = new int[4];
             string status = "";
@@ -472,10 +470,9 @@ namespace PrintTestDemo
             }
 
 
-            int iCenterX, iCenterY, iRotation;
+            int iCenterX, iCenterY;
             iCenterX = 0;
             iCenterY = 0;
-            iRotation = 0;
 
             int[] lReadData = new int[4];
             string status = "";

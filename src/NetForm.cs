@@ -119,7 +119,7 @@ namespace PrintTestDemo
             String message = "";
             // The return value of getErrorInformation is always 0 and is not used here. Only the
             // out message matters.
-            int nRet = getErrorInformation(error_code, out message);
+            getErrorInformation(error_code, out message);
             MessageBox.Show(FunctionName + ":" + message);
         }
 

@@ -25,7 +25,6 @@ namespace PrintTestDemo
                 return;
             }
 
-            int count = 0;
             int locationX = 0;
             int locationY = 0;
 
@@ -241,7 +240,6 @@ namespace PrintTestDemo
                 return;
             }
 
-            int count = 0;
             int locationX = 0;
             int locationY = 0;
 
@@ -383,7 +381,6 @@ namespace PrintTestDemo
                 return;
             }
 
-            int count = 0;
             int locationX = 0;
             int locationY = 0;
 

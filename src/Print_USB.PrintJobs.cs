@@ -30,8 +30,6 @@ namespace PrintTestDemo
             //if opened,label should be printed.
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
             int[] ReportCode = new int[4];
             string errorReportCode = "";
 
@@ -277,8 +275,6 @@ namespace PrintTestDemo
 
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
             int[] ReportCode = new int[4];
             string errorReportCode = "";
             ret_ErrorReport = PrintLab.PTK_ErrorReport_USBInterrupt(ReportCode);
@@ -411,8 +407,6 @@ namespace PrintTestDemo
             //if opened,label should be printed.
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
             int[] ReportCode = new int[4];
             string errorReportCode = "";
 
@@ -564,8 +558,6 @@ namespace PrintTestDemo
             byte[] printerErrorCode = new byte[1024];
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
 			
             ret_ErrorReport = PrintLab.PTK_ErrorReport_USBInterrupt(ReportCode);
             if ((ret_ErrorReport != 0) && (ret_ErrorReport != 7))
@@ -746,8 +738,6 @@ namespace PrintTestDemo
 
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
             int[] ReportCode = new int[4];
             string errorReportCode = "";
             ret_ErrorReport = PrintLab.PTK_ErrorReport_USBInterrupt(ReportCode);
@@ -902,8 +892,6 @@ namespace PrintTestDemo
             y = 0;
             //Get Printer Status
             int ret_ErrorReport = 0;
-            int i_ErrorReport = 0;
-            int j_ErrorReport = 0;
             int[] ReportCode = new int[4];
             string errorReportCode = "";
             ret_ErrorReport = PrintLab.PTK_ErrorReport_USBInterrupt(ReportCode);

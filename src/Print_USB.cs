@@ -172,7 +172,7 @@ namespace PrintTestDemo
             prntTestDemo.PrintLab.PTK_CloseUSBPort();
 
             string error_message_temp = "";
-            int err_Ach = getErrorInformation(error_code, out error_message_temp);
+            getErrorInformation(error_code, out error_message_temp);
             MessageBox.Show(FunctionName + ":" + error_message_temp);
         }
 
