@@ -22,7 +22,7 @@ namespace PrintTestDemo
         /// </summary>
         private void Clothing_Tag_RFID_Click(object sender, EventArgs e)
         {
-            uint uiSpace = 12;
+            uint uiDotsPerMm = 12;
             int iRtn = 0;
             string sInformation = "";
 
@@ -112,7 +112,7 @@ namespace PrintTestDemo
             }
             // Height is 85 × 12 = 1020 and the second argument is 24. All y offsets drawn below
             // must stay under 1020; the lowest one here is 805.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight((85) * uiSpace, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight(85 * uiDotsPerMm, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelHeight", iRtn);
@@ -120,7 +120,7 @@ namespace PrintTestDemo
             }
             // Width is 40 × 12 = 480. The x offsets below (up to 168) plus the drawn content must
             // fit inside that.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(40 * uiSpace);
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(40 * uiDotsPerMm);
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelWidth", iRtn);
@@ -276,7 +276,7 @@ namespace PrintTestDemo
 
         private void Jewelry_Tag_RFID_Click(object sender, EventArgs e)
         {
-            uint uiSpace = 12;
+            uint uiDotsPerMm = 12;
             int iRtn = 0;
             string sInformation = "";
 
@@ -354,7 +354,7 @@ namespace PrintTestDemo
             }
             // Height is 28 × 12 = 336. The y offsets below reach at most 118, plus the text
             // height.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight((28) * uiSpace, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight(28 * uiDotsPerMm, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelHeight", iRtn);
@@ -362,7 +362,7 @@ namespace PrintTestDemo
             }
             // Width is 76 × 12 = 912. The barcode at x 319 and the text at x 347 sit in the
             // right-hand part of the label.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(76 * uiSpace);
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(76 * uiDotsPerMm);
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelWidth", iRtn);
@@ -457,7 +457,7 @@ namespace PrintTestDemo
 
         private void Wristband_RFID_Click(object sender, EventArgs e)
         {
-            uint uiSpace = 12;
+            uint uiDotsPerMm = 12;
             int iRtn = 0;
             string sInformation = "";
 
@@ -533,14 +533,14 @@ namespace PrintTestDemo
             }
             // Height is 295 × 12 = 3540. The QR code starts at y 3015 and must fit, together with
             // its own size, below 3540.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight((295) * uiSpace, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight(295 * uiDotsPerMm, 24, 0, false);    //应用软件的时候一定要注意，每次都需要正确设置标签高度以及间隙否则，就会出现乱走纸的情况
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelHeight", iRtn);
                 return;
             }
             // Width is 32 × 12 = 384. The x offsets below run from 98 to 332.
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(32 * uiSpace);
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(32 * uiDotsPerMm);
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelWidth", iRtn);

@@ -17,7 +17,7 @@ namespace PrintTestDemo
             // archive label becomes 216 x 852.
             uint Scale = 12;
             int result = 0;
-            string strCombine = "";
+            string errorMessage = "";
 
             // The third argument is passed unchanged to PTK_Connect_Timer. Any nonzero result is
             // turned into a message by getErrorInformation, and nothing else is sent to the
@@ -25,8 +25,8 @@ namespace PrintTestDemo
             result = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
             if (result != 0)
             {
-                result = getErrorInformation(result, out strCombine);
-                MessageBox.Show(strCombine);
+                result = getErrorInformation(result, out errorMessage);
+                MessageBox.Show(errorMessage);
             }
             else
             {
@@ -37,7 +37,7 @@ namespace PrintTestDemo
                 int Longitudinal_Offset = 0;
 
                 int[] iStatus = new int[4];
-                string printStatusClear = "";
+                string printStatus = "";
 
                 // Return the current or latest printer status.
                 ret = prntTestDemo.PrintLab.PTK_FeedBack();
@@ -59,15 +59,15 @@ namespace PrintTestDemo
                 }
 
                 // Determine if the current status of printer is normal
-                printStatusClear = iStatus[0].ToString();
+                printStatus = iStatus[0].ToString();
                 // Only status values 0, 4 and 7 let printing go ahead. Anything else closes the
                 // connection and reports both the text from Status_Explain and the raw number.
-                if (!(printStatusClear.Equals("0") || printStatusClear.Equals("4") || printStatusClear.Equals("7")))
+                if (!(printStatus.Equals("0") || printStatus.Equals("4") || printStatus.Equals("7")))
                 {
                     // The connection is closed here before returning, because this exit does not
                     // go through showError.
                     prntTestDemo.PrintLab.PTK_CloseConnect();
-                    MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printStatusClear) + " (" + printStatusClear + ")");
+                    MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printStatus) + " (" + printStatus + ")");
                     return;
                 }
 
@@ -80,7 +80,7 @@ namespace PrintTestDemo
                 }
 
                 // Set the darkness level of printer.
-                ret = prntTestDemo.PrintLab.PTK_SetDarkness((uint)(0x05 * 2));
+                ret = prntTestDemo.PrintLab.PTK_SetDarkness(10);
                 if (ret != 0 && ret != 7)
                 {
                     showError("PTK_SetDarkness", ret);
@@ -88,7 +88,7 @@ namespace PrintTestDemo
                 }
 
                 // Set the printing speed of printer.
-                ret = prntTestDemo.PrintLab.PTK_SetPrintSpeed((uint)4);
+                ret = prntTestDemo.PrintLab.PTK_SetPrintSpeed(4);
                 if (ret != 0 && ret != 7)
                 {
                     showError("PTK_SetPrintSpeed", ret);
@@ -365,15 +365,15 @@ namespace PrintTestDemo
             // 480.
             uint Scale = 12;
             int result = 0;
-            string strCombine = "";
+            string errorMessage = "";
 
             // On a nonzero connect result nothing is sent to the printer. Only the message from
             // getErrorInformation is shown.
             result = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
             if (result != 0)
             {
-                result = getErrorInformation(result, out strCombine);
-                MessageBox.Show(strCombine);
+                result = getErrorInformation(result, out errorMessage);
+                MessageBox.Show(errorMessage);
             }
             else
             {
@@ -384,7 +384,7 @@ namespace PrintTestDemo
                 int Longitudinal_Offset = 0;
 
                 int[] iStatus = new int[4];
-                string printStatusClear = "";
+                string printStatus = "";
 
                 // Return the current or latest printer status.
                 ret = prntTestDemo.PrintLab.PTK_FeedBack();
@@ -402,13 +402,13 @@ namespace PrintTestDemo
                 }
 
                 // Determine if the current status of printer is normal
-                printStatusClear = iStatus[0].ToString();
+                printStatus = iStatus[0].ToString();
                 // The same accepted status set (0, 4, 7) as the archive label. Keep the two
                 // handlers in step if it changes.
-                if (!(printStatusClear.Equals("0") || printStatusClear.Equals("4") || printStatusClear.Equals("7")))
+                if (!(printStatus.Equals("0") || printStatus.Equals("4") || printStatus.Equals("7")))
                 {
                     prntTestDemo.PrintLab.PTK_CloseConnect();
-                    MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printStatusClear) + " (" + printStatusClear + ")");
+                    MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(printStatus) + " (" + printStatus + ")");
                     return;
                 }
 
@@ -421,7 +421,7 @@ namespace PrintTestDemo
                 }
 
                 // Set the darkness level of printer.
-                ret = prntTestDemo.PrintLab.PTK_SetDarkness((uint)(0x05 * 2));
+                ret = prntTestDemo.PrintLab.PTK_SetDarkness(10);
                 if (ret != 0 && ret != 7)
                 {
                     showError("PTK_SetDarkness", ret);
@@ -429,7 +429,7 @@ namespace PrintTestDemo
                 }
 
                 // Set the printing speed of printer.
-                ret = prntTestDemo.PrintLab.PTK_SetPrintSpeed((uint)4);
+                ret = prntTestDemo.PrintLab.PTK_SetPrintSpeed(4);
                 if (ret != 0 && ret != 7)
                 {
                     showError("PTK_SetPrintSpeed", ret);

@@ -141,7 +141,7 @@ namespace PrintTestDemo
         /// </summary>
         private void Medical_sign_Click(object sender, EventArgs e)
         {
-            uint uiSpace = 12;
+            uint uiDotsPerMm = 12;
             int iRtn = 0;
             string sInformation = "";
 
@@ -201,13 +201,13 @@ namespace PrintTestDemo
                 showError("PTK_SetDirection", iRtn);
                 return;
             }
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight((295) * uiSpace, 24, 0, false);
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelHeight(295 * uiDotsPerMm, 24, 0, false);
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelHeight", iRtn);
                 return;
             }
-            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(32 * uiSpace);
+            iRtn = prntTestDemo.PrintLab.PTK_SetLabelWidth(32 * uiDotsPerMm);
             if (iRtn != 0 && iRtn != 7)
             {
                 showError("PTK_SetLabelWidth", iRtn);

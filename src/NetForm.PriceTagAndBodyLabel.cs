@@ -13,7 +13,7 @@ namespace PrintTestDemo
         /// </summary>
         private void Price_Tag_Click(System.Object sender, System.EventArgs e)
         {
-            uint Sense = (uint)12;
+            uint DOT = 12;
             int ret = 0;
             string error = "";
             ret = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
@@ -73,13 +73,13 @@ namespace PrintTestDemo
                 showError("PTK_SetDirection", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_SetLabelHeight((uint)(130 * Sense), 24, 0, false);
+            ret = prntTestDemo.PrintLab.PTK_SetLabelHeight(130 * DOT, 24, 0, false);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_SetLabelHeight", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_SetLabelWidth((uint)(90 * Sense));
+            ret = prntTestDemo.PrintLab.PTK_SetLabelWidth(90 * DOT);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_SetLabelWidth", ret);
@@ -334,7 +334,7 @@ namespace PrintTestDemo
         /// </summary>
         private void Electronic_Product_body_label_Click(System.Object sender, System.EventArgs e)
         {
-            uint Sense = (uint)12;
+            uint DOT = 12;
             int ret = 0;
             string error = "";
             ret = prntTestDemo.PrintLab.PTK_Connect_Timer(IPAddress, port, 2);
@@ -394,13 +394,13 @@ namespace PrintTestDemo
                 showError("PTK_SetDirection", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_SetLabelHeight((uint)(19 * Sense), 24, 0, false);
+            ret = prntTestDemo.PrintLab.PTK_SetLabelHeight(19 * DOT, 24, 0, false);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_SetLabelHeight", ret);
                 return;
             }
-            ret = prntTestDemo.PrintLab.PTK_SetLabelWidth((uint)(28 * Sense));
+            ret = prntTestDemo.PrintLab.PTK_SetLabelWidth(28 * DOT);
             if (ret != 0 && ret != 7)
             {
                 showError("PTK_SetLabelWidth", ret);

@@ -498,7 +498,7 @@ namespace PrintTestDemo
 														// each label. Any failure inside the loop returns at
 														// once, so the labels before it are already printed
 														// and showError closes the connection.
-														backValue = PrintLab.PTK_AnyGraphicsPrint((uint)(413+px), (uint)(135+py), "logo",	"https://www.solmenix.example/print/logo.png", 0.6f, 92, 74,(uint)0);	//透明背景的logo
+														backValue = PrintLab.PTK_AnyGraphicsPrint((uint)(413+px), (uint)(135+py), "logo",	"https://www.solmenix.example/print/logo.png", 0.6f, 92, 74,0);	//透明背景的logo
 														
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
 																backValue != 7)
@@ -612,7 +612,7 @@ namespace PrintTestDemo
 														}
 
 														//斜线1右边 (Fixed Y + py)
-														backValue = PrintLab.PTK_DrawDiagonal((uint)(478+px), (uint)(18.5*ucLengthMultiplier+py), 4, 585, (uint)343);
+														backValue = PrintLab.PTK_DrawDiagonal((uint)(478+px), (uint)(18.5*ucLengthMultiplier+py), 4, 585, 343);
 											
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
 															backValue != 7)

@@ -8,10 +8,10 @@ namespace PrintTestDemo
     {
         private void Clothing_tag_Click(object sender, EventArgs e)
         {
-            // XPitch is the scale for label size only. Text, barcode and graphic coordinates are
+            // dotsPerMm is the scale for label size only. Text, barcode and graphic coordinates are
             // given directly and do not use it, so changing it alters the label size but does not
             // move any content.
-            uint XPitch = 12;
+            uint dotsPerMm = 12;
             int iRetVal = 0;
             string strRetVal = "";
             // Open device
@@ -77,14 +77,14 @@ namespace PrintTestDemo
                 return;
             }
             // 定义标签纸信息 高度
-            iRetVal = PrintLab.PTK_SetLabelHeight(80 * XPitch, 24, 0, false);
+            iRetVal = PrintLab.PTK_SetLabelHeight(80 * dotsPerMm, 24, 0, false);
             if ((iRetVal != 0) && (iRetVal != 7))
             {
                 showError("PTK_SetLabelHeight", iRetVal);
                 return;
             }
             // 宽度
-            iRetVal = PrintLab.PTK_SetLabelWidth(40 * XPitch);
+            iRetVal = PrintLab.PTK_SetLabelWidth(40 * dotsPerMm);
             if ((iRetVal != 0) && (iRetVal != 7))
             {
                 showError("PTK_SetLabelWidth", iRetVal);

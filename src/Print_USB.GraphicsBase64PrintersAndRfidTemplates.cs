@@ -20,7 +20,7 @@ namespace PrintTestDemo
             string picture_path = Path.Combine(Path.GetTempPath(), "picture_base64.png");
 
             //open USB port
-            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(0xFF);
+            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(255);
             if (ErrorCode != 0)
             {
                 ErrorCode = this.getErrorInformation(ErrorCode, out ErrorMessage);
@@ -33,7 +33,7 @@ namespace PrintTestDemo
             int H_Offset = 0;
 
             int[] error_report = new int[4];
-            string converted_int = "";
+            string status = "";
 
             //check the printer status
             ErrorCode = prntTestDemo.PrintLab.PTK_ErrorReport_USBInterrupt(error_report);
@@ -43,11 +43,11 @@ namespace PrintTestDemo
                 return;
             }
 
-            converted_int = error_report[0].ToString();
-            if ((!converted_int.Equals("0")) && (!converted_int.Equals("4")) && (!converted_int.Equals("7")))
+            status = error_report[0].ToString();
+            if ((!status.Equals("0")) && (!status.Equals("4")) && (!status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(converted_int) + " (" + converted_int + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(status) + " (" + status + ")");
                 return;
             }
 
@@ -142,7 +142,7 @@ namespace PrintTestDemo
             int H_Offset = 0;
 
             int[] error_report = new int[4];
-            string converted_int = "";
+            string status = "";
 
             //check the printer status
             ErrorCode = prntTestDemo.PrintLab.PTK_ErrorReport_USBInterrupt(error_report);
@@ -152,11 +152,11 @@ namespace PrintTestDemo
                 return;
             }
 
-            converted_int = error_report[0].ToString();
-            if ((!converted_int.Equals("0")) && (!converted_int.Equals("4")) && (!converted_int.Equals("7")))
+            status = error_report[0].ToString();
+            if ((!status.Equals("0")) && (!status.Equals("4")) && (!status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(converted_int) + " (" + converted_int + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(status) + " (" + status + ")");
                 return;
             }
 
@@ -339,7 +339,7 @@ namespace PrintTestDemo
             int ret = 0;
             string strerror = "";
             //Open the port
-            ret = PrintLab.PTK_OpenUSBPort(0xFF);
+            ret = PrintLab.PTK_OpenUSBPort(255);
             if (ret != 0)
             {
                 ret = getErrorInformation(ret, out strerror);
@@ -466,7 +466,7 @@ namespace PrintTestDemo
             int ret = 0;
             string strerror = "";
             //Open the port
-            ret = PrintLab.PTK_OpenUSBPort(0xFF);
+            ret = PrintLab.PTK_OpenUSBPort(255);
             if (ret != 0)
             {
                 ret = getErrorInformation(ret, out strerror);

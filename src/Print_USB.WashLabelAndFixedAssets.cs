@@ -80,7 +80,7 @@ namespace PrintTestDemo
                     }
 
                     //设置打印浓度
-                    nReturn = prntTestDemo.PrintLab.PTK_SetDarkness((uint)10);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetDarkness(10);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetDarkness", nReturn);
@@ -89,7 +89,7 @@ namespace PrintTestDemo
 
 
                     //设置打印速度
-                    nReturn = prntTestDemo.PrintLab.PTK_SetPrintSpeed((uint)4);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetPrintSpeed(4);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetPrintSpeed", nReturn);
@@ -310,7 +310,7 @@ namespace PrintTestDemo
                     // The job is sent only after every draw call has succeeded. An early return
                     // leaves the queued items in the printer buffer, and PTK_ClearBuffer at the
                     // start of the next run removes them.
-                    nReturn = prntTestDemo.PrintLab.PTK_PrintLabel((uint)1, (uint)1);
+                    nReturn = prntTestDemo.PrintLab.PTK_PrintLabel(1, 1);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_PrintLabel", nReturn);
@@ -387,7 +387,7 @@ namespace PrintTestDemo
                     }
 
                     //设置打印浓度
-                    nReturn = prntTestDemo.PrintLab.PTK_SetDarkness((uint)10);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetDarkness(10);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetDarkness", nReturn);
@@ -396,7 +396,7 @@ namespace PrintTestDemo
 
 
                     //设置打印速度
-                    nReturn = prntTestDemo.PrintLab.PTK_SetPrintSpeed((uint)4);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetPrintSpeed(4);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetPrintSpeed", nReturn);
@@ -620,7 +620,7 @@ namespace PrintTestDemo
 
                     // One label is printed. All frame, line, text and barcode commands must be
                     // queued before this call.
-                    nReturn = prntTestDemo.PrintLab.PTK_PrintLabel((uint)1, (uint)1);
+                    nReturn = prntTestDemo.PrintLab.PTK_PrintLabel(1, 1);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_PrintLabel", nReturn);

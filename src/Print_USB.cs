@@ -186,7 +186,7 @@ namespace PrintTestDemo
             int ErrorCode = 0;
             string ErrorMessage = "";
             //open USB port
-            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(0xFF);
+            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(255);
             if (ErrorCode != 0)
             {
                 ErrorCode = this.getErrorInformation(ErrorCode, out ErrorMessage);
@@ -199,7 +199,7 @@ namespace PrintTestDemo
             int H_Offset = 0;
 
             int[] error_report = new int[4];
-            string converted_int = "";
+            string status = "";
 
 
             //check the printer status
@@ -213,14 +213,14 @@ namespace PrintTestDemo
             }
 
             // Only the first of the four reported values is checked.
-            converted_int = error_report[0].ToString();
+            status = error_report[0].ToString();
             // Status 0, 4 and 7 count as ready. Any other value closes the port and stops before
             // anything is sent. The comparisons are made on the decimal string of the value.
-            if ((!converted_int.Equals("0")) && (!converted_int.Equals("4")) && (!converted_int.Equals("7")))
+            if ((!status.Equals("0")) && (!status.Equals("4")) && (!status.Equals("7")))
             {
                 // The port is closed here by hand because this path does not go through showError.
                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(converted_int) + " (" + converted_int + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(status) + " (" + status + ")");
                 return;
             }
 
@@ -305,7 +305,7 @@ namespace PrintTestDemo
             string ErrorMessage = "";
 
             //open USB port
-            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(0xFF);
+            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(255);
             if (ErrorCode != 0)
             {
                 ErrorCode = this.getErrorInformation(ErrorCode, out ErrorMessage);
@@ -514,7 +514,7 @@ namespace PrintTestDemo
             string ErrorMessage = "";
 
             //open USB port
-            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(0xFF);
+            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(255);
             if (ErrorCode != 0)
             {
                 ErrorCode = this.getErrorInformation(ErrorCode, out ErrorMessage);
@@ -527,7 +527,7 @@ namespace PrintTestDemo
             int H_Offset = 0;
 
             int[] error_report = new int[4];
-            string converted_int = "";
+            string status = "";
 
 
             //check the printer status
@@ -538,11 +538,11 @@ namespace PrintTestDemo
                 return;
             }
 
-            converted_int = error_report[0].ToString();
-            if ((!converted_int.Equals("0")) && (!converted_int.Equals("4")) && (!converted_int.Equals("7")))
+            status = error_report[0].ToString();
+            if ((!status.Equals("0")) && (!status.Equals("4")) && (!status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(converted_int) + " (" + converted_int + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(status) + " (" + status + ")");
                 return;
             }
 
@@ -634,7 +634,7 @@ namespace PrintTestDemo
             string ErrorMessage = "";
 
             //open USB port
-            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(0xFF);
+            ErrorCode = prntTestDemo.PrintLab.PTK_OpenUSBPort(255);
             if (ErrorCode != 0)
             {
                 ErrorCode = this.getErrorInformation(ErrorCode, out ErrorMessage);
@@ -647,7 +647,7 @@ namespace PrintTestDemo
             int H_Offset = 0;
 
             int[] error_report = new int[4];
-            string converted_int = "";
+            string status = "";
 
 
             //check the printer status
@@ -658,11 +658,11 @@ namespace PrintTestDemo
                 return;
             }
 
-            converted_int = error_report[0].ToString();
-            if ((!converted_int.Equals("0")) && (!converted_int.Equals("4")) && (!converted_int.Equals("7")))
+            status = error_report[0].ToString();
+            if ((!status.Equals("0")) && (!status.Equals("4")) && (!status.Equals("7")))
             {
                 prntTestDemo.PrintLab.PTK_CloseUSBPort();
-                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(converted_int) + " (" + converted_int + ")");
+                MessageBox.Show("Printer not ready. Current error report: " + Status_Explain(status) + " (" + status + ")");
                 return;
             }
 
