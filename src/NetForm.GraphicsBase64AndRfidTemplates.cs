@@ -284,13 +284,13 @@ namespace PrintTestDemo
             string nReadDataValue = "";
 
             backValue = PrintLab.PTK_FeedBack();
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_FeedBack", backValue);
                 return;
             }
             backValue = PrintLab.PTK_ReadData(nReadData, 4);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ReadData", backValue);
                 return;
@@ -304,14 +304,14 @@ namespace PrintTestDemo
             }
 
             backValue = PrintLab.PTK_ClearBuffer();
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", backValue);
                 return;
             }
             //Read the tag first
             backValue = PrintLab.PTK_ReadRFIDLabelData(2, 0, 0, languageBuffer, 1024);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 int last_error = PrintLab.PTK_GetLastError();
                 showError("PTK_ReadRFIDLabelData:" + last_error, backValue);
@@ -320,68 +320,68 @@ namespace PrintTestDemo
             nReadReadLanguageValue = Encoding.Default.GetString(languageBuffer).Trim('\0');
 
             backValue = PrintLab.PTK_ClearBuffer();
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetDarkness(10);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDarkness", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetPrintSpeed(4);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetPrintSpeed", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetDirection('B');
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDirection", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetLabelHeight(18 * ucLengthMultiplier, (uint)(3 * 8), 0, false);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelHeight", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetLabelWidth((uint)(80 * ucLengthMultiplier));
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelWidth", backValue);
                 return;
             }
             backValue = PrintLab.PTK_SetRFID(0, 0, 0, 0, 0);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetRFID", backValue);
                 return;
             }
             //Then write the new data
             backValue = PrintLab.PTK_RWRFIDLabel(1, 0, 0, (uint)(2 * 8), 1, "4C14F7E75CF8E73C32C30C30C30C31D3");
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_RWRFIDLabel", backValue);
                 return;
             }
             backValue = PrintLab.PTK_DrawText_TrueType((uint)(93 + px), (uint)(65 + py), (uint)(53), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("SAS795389302000000015"));
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", backValue);
                 return;
             }
             backValue = PrintLab.PTK_DrawBar2D_QR((uint)(23 + px), (uint)(61 + py), 0, 0, 0, 3, 4, 1, 8, this.E_UTF8("SAS795389302000000015"));
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawBar2D_QR", backValue);
                 return;
             }
             backValue = PrintLab.PTK_PrintLabel(1, 1);
-            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+            if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_PrintLabel", backValue);
                 return;

@@ -44,7 +44,7 @@ namespace PrintTestDemo
 				// Each step runs only if the one before it succeeded. The first failure shows its
 				// error and skips every step after it.
 				if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-					backValue != 7)
+					backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 				{
 					//(获取出错信息)
 					showError("PTK_ClearBuffer", backValue);
@@ -55,7 +55,7 @@ namespace PrintTestDemo
 					backValue = PrintLab.PTK_SetDarkness(10);//Print darkness (印字浓度)
 							
 					if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-						backValue != 7)
+						backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 					{
 						//(获取出错信息)
 						showError("PTK_SetDarkness", backValue);
@@ -66,7 +66,7 @@ namespace PrintTestDemo
 						backValue = PrintLab.PTK_SetPrintSpeed(4);//Print speed （打印速度,4英寸/秒）
 								
 						if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-							backValue != 7)
+							backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 						{//(获取出错信息)
 							showError("PTK_SetPrintSpeed", backValue);
 						} 								
@@ -76,7 +76,7 @@ namespace PrintTestDemo
 							backValue = PrintLab.PTK_SetDirection('B');
 
 							if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-								backValue != 7)
+								backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 							{
 								//(获取出错信息)
 								showError("PTK_SetDirection", backValue);
@@ -87,7 +87,7 @@ namespace PrintTestDemo
 								//Set the height and gap of the label. (设置标签的高度与间隙)
 								backValue = PrintLab.PTK_SetLabelHeight(30*ucLengthMultiplier, 3*8, 0, false);
 								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-									backValue != 7)
+									backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{ //(获取出错信息)
 									showError("PTK_SetLabelHeight", backValue);
 								}
@@ -98,7 +98,7 @@ namespace PrintTestDemo
 									backValue = PrintLab.PTK_SetLabelWidth(50*ucLengthMultiplier);
 
 									if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-										backValue != 7)
+										backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									{ //(Error Message)
 										showError("PTK_SetLabelWidth", backValue);	
 									}
@@ -110,7 +110,7 @@ namespace PrintTestDemo
 											// starts.
 											backValue = PrintLab.PTK_DrawRectangle((uint)(18+px), (uint)(1*ucLengthMultiplier + py), 4, 585, 343);
 											if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-												backValue != 7)
+												backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 											{ //Error Message
 												showError("PTK_DrawRectangle", backValue);	
 											}
@@ -120,7 +120,7 @@ namespace PrintTestDemo
 												//Print barcode (打印条形码)
 												backValue = PrintLab.PTK_DrawBarcode((uint)(30+px), (uint)(99+py), 0, "1", 2, 6, 40, 'N', this.E_UTF8("12345678"));
 												if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-													backValue != 7)
+													backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 
 												{ //Error Message
 													showError("PTK_DrawBarcode", backValue);	
@@ -130,7 +130,7 @@ namespace PrintTestDemo
 												{//Fixed Y + py (条形码下面的文字)
 													backValue = PrintLab.PTK_DrawText_TrueType((uint)(30+px), (uint)(143+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("12345678"));
 													if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-														backValue != 7)
+														backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 													{ //Error Message
 														showError("PTK_DrawText_TrueType", backValue);	
 													}
@@ -139,7 +139,7 @@ namespace PrintTestDemo
 													{//右边条形码 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawBarcode((uint)(213+px), (uint)(98+py), 0, "UE0", 2, 6, 47, 'N', this.E_UTF8("234567"));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 															showError("PTK_DrawBarcode", backValue);	
 														}
@@ -149,7 +149,7 @@ namespace PrintTestDemo
 															backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("234567"));
 											 
 															if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&									 
-																backValue != 7)
+																backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 
 															{ //Error Message
 																showError("PTK_DrawText_TrueType", backValue);	
@@ -159,7 +159,7 @@ namespace PrintTestDemo
 															{ //QR Code 左边 (Fixed Y + py)
 																backValue = PrintLab.PTK_DrawBar2D_QR((uint)(30+px), (uint)(182+py), 0, 0, 0, 3, 4, 1, 8, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"));
 																if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&					
-																	backValue != 7) 
+																	backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 																{
 																	
 																	//Error Message
@@ -170,7 +170,7 @@ namespace PrintTestDemo
 																{
 																	backValue = PrintLab.PTK_DrawBar2D_DATAMATRIX((uint)(272+px), (uint)(182+py), 0, 0, 0, 5, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"));
 																	if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&					
-																		backValue != 7) 
+																		backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 																	{
 
 																		//Error Message
@@ -182,7 +182,7 @@ namespace PrintTestDemo
 																		//第一行 左边 PDF417 (Fixed Y + py)
 																		backValue = PrintLab.PTK_DrawBar2D_Pdf417((uint)(25+px), (uint)(24*ucLengthMultiplier+py), 240, 38, 3, 0, 2, 2, 1*ucLengthMultiplier-2, 6, 0, 0, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"));
 																		if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-																			backValue != 7)
+																			backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																	 	{
 												 
 																			//Error Message
@@ -193,7 +193,7 @@ namespace PrintTestDemo
 																		{
 																			backValue = PrintLab.PTK_DrawBar2D_HANXIN((uint)(155+px), (uint)(182+py), 0, 0, 0, 3, 3, 0, 0,  this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"));
 																			if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-																				backValue != 7) 
+																				backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 																			{
 																		
 																				//Error Message
@@ -204,7 +204,7 @@ namespace PrintTestDemo
 																		
 																				backValue = PrintLab.PTK_DrawDiagonal((uint)(374+px), (uint)(343+py), 4, 478, 222);
 																				if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																					backValue != 7) 
+																					backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 																				{
 																	
 																					//Error Message
@@ -218,7 +218,7 @@ namespace PrintTestDemo
 																					backValue = PrintLab.PTK_DrawDiagonal((uint)(478+px), (uint)(18.5*ucLengthMultiplier+py), 4, 585, 343);
 																		
 																					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-																						backValue != 7)
+																						backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																					{ 
 																	
 																						//Error Message
@@ -232,7 +232,7 @@ namespace PrintTestDemo
 																						backValue = PrintLab.PTK_DrawLineOr((uint)(20+px), (uint)(7.5*ucLengthMultiplier+py), 562, 4);
 																		
 																						if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																							backValue != 7)
+																							backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																						{ 
 																	
 																							//Error Message
@@ -244,7 +244,7 @@ namespace PrintTestDemo
 																							backValue = PrintLab.PTK_DrawLineOr((uint)(374+px), (uint)(7.5*ucLengthMultiplier+py), 4, 252);
 													 
 																							if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																								backValue != 7)
+																								backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																							{ 
 																	
 																								//Error Message
@@ -256,7 +256,7 @@ namespace PrintTestDemo
 																								backValue = PrintLab.PTK_DrawText_TrueType((uint)(112+px), (uint)(21+py), (uint)(28), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("Shenzhen SOLMENIX Technology Development Co., Ltd."));
 													
 																								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-																									backValue != 7)
+																									backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																								{ 
 																	
 																									//Error Message
@@ -268,7 +268,7 @@ namespace PrintTestDemo
 																									backValue = PrintLab.PTK_DrawText_TrueType((uint)(125+px), (uint)(53+py), (uint)(23), 0, this.E_UTF8("Magneto"), 1, 400, false, false, false, this.E_UTF8("Solmenix Electronics Co., Ltd."));
 
 																									if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																										backValue != 7)
+																										backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																									{ 
 																	
 																										//Error Message
@@ -280,7 +280,7 @@ namespace PrintTestDemo
 																										//Print label quantity (打印标签张数)
 																										backValue = PrintLab.PTK_PrintLabel(1, 1); //（打印1份,打印1张）
 																										if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																											backValue != 7)
+																											backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																										{ //Error Message
 																											showError("PTK_PrintLabel", backValue);	
 																										}
@@ -290,7 +290,7 @@ namespace PrintTestDemo
 																											//CloseTextPort （关闭文件打印接口）
 																											backValue = PrintLab.PTK_CloseTextPort();
 																											if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																												backValue != 7)
+																												backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 																											{ //（获取出错信息）
 																												showError("PTK_CloseTextPort", backValue);	
 																											}
@@ -387,7 +387,7 @@ namespace PrintTestDemo
                 backValue = PrintLab.PTK_FeedBack();
 				// Throughout this file, a return of 7 is accepted as a success along with
 				// OPOS_SUCCESS. Any other value stops the sequence.
-				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 				{
 					showError("PTK_FeedBack", backValue);
 				}
@@ -396,8 +396,8 @@ namespace PrintTestDemo
 				{
 					// PTK_FeedBack only asks for status. This call fetches the 4-int reply, and
 					// only element 0 is checked below.
-					backValue = PrintLab.PTK_ReadData( (int[])nReadData, 4);
-					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+					backValue = PrintLab.PTK_ReadData(nReadData, 4);
+					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 					{
 						showError("PTK_ReadData", backValue);
 					}
@@ -419,7 +419,7 @@ namespace PrintTestDemo
 							backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)
 							
 							if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-								backValue != 7)
+								backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 							{
 								//(获取出错信息)
 								showError("PTK_ClearBuffer", backValue);
@@ -431,7 +431,7 @@ namespace PrintTestDemo
 								backValue = PrintLab.PTK_SetDarkness(10);
 
 								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-									backValue != 7)
+									backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									//(获取出错信息)
 									showError("PTK_SetDarkness", backValue);
@@ -444,7 +444,7 @@ namespace PrintTestDemo
 									backValue = PrintLab.PTK_SetPrintSpeed(4);
 
 									if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-										backValue != 7)
+										backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									{
 										//(获取出错信息)
 										showError("PTK_SetPrintSpeed", backValue);
@@ -456,7 +456,7 @@ namespace PrintTestDemo
 										backValue = PrintLab.PTK_SetDirection('B');
 
 										if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-											backValue != 7)
+											backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 										{
 											//(获取出错信息)
 											showError("PTK_SetDirection", backValue);
@@ -467,7 +467,7 @@ namespace PrintTestDemo
 											//Set the height and gap of the label. (设置标签的高度与间隙)
 											backValue = PrintLab.PTK_SetLabelHeight(30*ucLengthMultiplier, 3*8, 0, false);
 											if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-												backValue != 7)
+												backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 											{
 												//(获取出错信息)
 												showError("PTK_SetLabelHeight", backValue);
@@ -479,7 +479,7 @@ namespace PrintTestDemo
 												backValue = PrintLab.PTK_SetLabelWidth(50*ucLengthMultiplier);
 
 												if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-													backValue != 7)
+													backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												{
 													//(获取出错信息)
 													showError("PTK_SetLabelWidth", backValue);	
@@ -501,7 +501,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_AnyGraphicsPrint((uint)(413+px), (uint)(135+py), "logo",	"https://www.solmenix.example/print/logo.png", 0.6f, 92, 74,0);	//透明背景的logo
 														
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-																backValue != 7)
+																backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{
 															showError("PTK_AnyGraphicsPrint", backValue);
 															// From here on, errors end the click handler through
@@ -512,7 +512,7 @@ namespace PrintTestDemo
 														//Fixed Y + py (矩形框1的横线)
 														backValue = PrintLab.PTK_DrawRectangle((uint)(18+px), (uint)(1*ucLengthMultiplier + py), 4, 585, (uint)(373-30));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-														 backValue != 7)
+														 backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 															showError("PTK_DrawRectangle", backValue);	
 															return;
@@ -523,7 +523,7 @@ namespace PrintTestDemo
 														//Print barcode (打印条形码)
 														backValue = PrintLab.PTK_DrawBarcode((uint)(30+px), (uint)(99+py), 0, "1", 2, 6, 40, 'N', this.E_UTF8("12345678"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									   
 														{ //Error Message
 															showError("PTK_DrawBarcode", backValue);
@@ -533,7 +533,7 @@ namespace PrintTestDemo
 														//Fixed Y + py (条形码下面的文字)
 														backValue = PrintLab.PTK_DrawText_TrueType((uint)(30+px), (uint)(143+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("12345678"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 														   	showError("PTK_DrawText_TrueType", backValue);
 															return;	
@@ -542,7 +542,7 @@ namespace PrintTestDemo
 														//右边条形码 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawBarcode((uint)(213+px), (uint)(98+py), 0, "UE0", 2, 6, 47, 'B', this.E_UTF8("234567"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-																backValue != 7)
+																backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 															showError("PTK_DrawBarcode", backValue);
 															return;	
@@ -552,7 +552,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawText_TrueType((uint)(213+px),(uint)(149+py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("234567"+i));
 											 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&									 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 										   
 														{ //Error Message
 															showError("PTK_DrawText_TrueType", backValue);
@@ -562,7 +562,7 @@ namespace PrintTestDemo
 														//QR Code 左边 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawBar2D_QR((uint)(30+px), (uint)(182+py), 0, 0, 0, 3, 4, 1, 8, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&					
-															backValue != 7) 
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 														{
 															//Error Message
 															showError("PTK_DrawBar2D_QR", backValue);
@@ -571,7 +571,7 @@ namespace PrintTestDemo
 
 														backValue = PrintLab.PTK_DrawBar2D_DATAMATRIX((uint)(272+px), (uint)(182+py), 0, 0, 0, 5, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&					
-															backValue != 7) 
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 														{
 
 															//Error Message
@@ -582,7 +582,7 @@ namespace PrintTestDemo
 														//第一行 左边 PDF417 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawBar2D_Pdf417((uint)(25+px), (uint)(24*ucLengthMultiplier+py), 240, 38, 3, 0, 2, 2, 1*ucLengthMultiplier-2, 6, 0, 0, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{
 												 
 															//Error Message
@@ -592,7 +592,7 @@ namespace PrintTestDemo
 
 														backValue = PrintLab.PTK_DrawBar2D_HANXIN((uint)(155+px), (uint)(182+py), 0, 0, 0, 3, 3,0,0, this.E_UTF8("Exquisite design ABCD 1234 ^-^ @@ && $$ $$"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-															backValue != 7) 
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 														{
 											
 															//Error Message
@@ -603,7 +603,7 @@ namespace PrintTestDemo
 														//斜线1左边 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawDiagonal((uint)(374+px), (uint)(343+py), 4, 478, 222);
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7) 
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 														{
 														
 															//Error Message
@@ -615,7 +615,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawDiagonal((uint)(478+px), (uint)(18.5*ucLengthMultiplier+py), 4, 585, 343);
 											
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ 
 										
 															//Error Message
@@ -627,7 +627,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawLineOr((uint)(20+px), (uint)(7.5*ucLengthMultiplier+py), 562, 4);
 											
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ 
 											
 															//Error Message
@@ -639,7 +639,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawLineOr((uint)(374+px), (uint)(7.5*ucLengthMultiplier+py), 4, 252);
 										 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ 
 											
 															//Error Message
@@ -652,7 +652,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawText_TrueType((uint)(112+px), (uint)(21+py), (uint)(28), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("Shenzhen SOLMENIX Technology Development Co., Ltd."));
 											 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS && 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ 
 											
 															//Error Message
@@ -664,7 +664,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawText_TrueType((uint)(125+px), (uint)(53+py), (uint)(23), 0, this.E_UTF8("Magneto"), 1, 400, false, false, false, this.E_UTF8("Solmenix Electronics Co., Ltd."));
 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												 
 														{ 
 								
@@ -677,7 +677,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_PrintLabel(1, 1); //（打印1份,打印1张）
 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												 
 														{ //Error Message
 															showError("PTK_PrintLabel", backValue);	
@@ -734,15 +734,15 @@ namespace PrintTestDemo
 
 				//（获取打印机打印出错错误信息）
                 backValue = PrintLab.PTK_FeedBack();
-				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 				{
 					showError("PTK_FeedBack", backValue);
 				}
 
 				else
 				{
-					backValue = PrintLab.PTK_ReadData( (int[])nReadData, 4);
-					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+					backValue = PrintLab.PTK_ReadData(nReadData, 4);
+					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 					{
 						showError("PTK_ReadData", backValue);
 					}
@@ -759,7 +759,7 @@ namespace PrintTestDemo
 							//Delete buffer data (清除缓冲区数据)
 							backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)
 							if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-								backValue != 7)
+								backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 							{
 								//(获取出错信息)
 								showError("PTK_ClearBuffer", backValue);
@@ -769,7 +769,7 @@ namespace PrintTestDemo
 								//Print darkness (印字浓度)
 								backValue = PrintLab.PTK_SetDarkness(10);
 								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-									backValue != 7)
+									backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									//(获取出错信息)
 									showError("PTK_SetDarkness", backValue);
@@ -781,7 +781,7 @@ namespace PrintTestDemo
 									//Print speed （打印速度,4英寸/秒）
 									backValue = PrintLab.PTK_SetPrintSpeed(4);
 									if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-										backValue != 7)
+										backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									{
 										//(获取出错信息)
 										showError("PTK_SetPrintSpeed", backValue);
@@ -792,7 +792,7 @@ namespace PrintTestDemo
 									{
 										backValue = PrintLab.PTK_SetDirection('B');
 										if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-											backValue != 7)
+											backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 										{
 											//(获取出错信息)
 											showError("PTK_SetDirection", backValue);
@@ -803,7 +803,7 @@ namespace PrintTestDemo
 											//Set the height and gap of the label. (设置标签的高度与间隙)
 											backValue = PrintLab.PTK_SetLabelHeight(30*ucLengthMultiplier, 3*8, 0, false);
 											if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-												backValue != 7)
+												backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 											{
 												//(获取出错信息)
 												showError("PTK_SetLabelHeight", backValue);
@@ -814,7 +814,7 @@ namespace PrintTestDemo
 												//Set the width of the label (单位:0.1mm)
 												backValue = PrintLab.PTK_SetLabelWidth(104*12);
 												if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-													backValue != 7)
+													backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												{
 													//(获取出错信息)
 													showError("PTK_SetLabelWidth", backValue);	
@@ -847,13 +847,13 @@ namespace PrintTestDemo
 														// column 5 starts at 1040, which still fits inside
 														// the 104*12 = 1248 wide label.
 														refValue = PrintLab.PTK_DrawText_TrueType((uint)((_columns-1)*moveX+80 + px), (uint)(160 + py), (uint)(2*ucLengthMultiplier), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("Row " + _col + " Column " + _columns));
-														if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != 7)
+														if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 															showError("PTK_DrawText_TrueType", refValue);
 															return;	
 														}
 														refValue = PrintLab.PTK_DrawBar2D_QREx((uint)((_columns-1)*moveX + 80+ px), (uint)(10 + py), 0, 5, 1, 0, 8, "ss", this.E_UTF8("SOLMENIX Technology Development Co., Ltd."));
-														if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != 7)
+														if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ 
 															//Error Message
 															showError("PTK_DrawBar2D_QREx", refValue);
@@ -866,7 +866,7 @@ namespace PrintTestDemo
 														if(pcolumns ==0||row==labels)
 														{
 															refValue = PrintLab.PTK_PrintLabel(1, 1); //（打印1份,打印1张）
-															if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != 7)
+															if (refValue != (int)PrinterSWError.OPOS_SUCCESS &&	refValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														 	{ 
 																//Error Message
 																showError("PTK_PrintLabel", refValue);
@@ -918,15 +918,15 @@ namespace PrintTestDemo
 				//（获取打印机打印出错错误信息）
                 backValue = PrintLab.PTK_FeedBack();
                 
-				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
                 {
                     showError("PTK_FeedBack", backValue);
                 }
 
                 else
                 {
-                    backValue = PrintLab.PTK_ReadData( (int[])nReadData, 4);
-                    if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+                    backValue = PrintLab.PTK_ReadData(nReadData, 4);
+                    if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
                     {
                         showError("PTK_ReadData", backValue);
                     }
@@ -944,7 +944,7 @@ namespace PrintTestDemo
 							backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)
 					
 							if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-								backValue != 7)
+								backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 							{
 								//(获取出错信息)
 								showError("PTK_ClearBuffer", backValue);
@@ -956,7 +956,7 @@ namespace PrintTestDemo
 								backValue = PrintLab.PTK_SetDarkness(10);
 
 								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-									backValue != 7)
+									backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									//(获取出错信息)
 									showError("PTK_SetDarkness", backValue);
@@ -969,7 +969,7 @@ namespace PrintTestDemo
 									backValue = PrintLab.PTK_SetPrintSpeed(4);
 
 									if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-										backValue != 7)
+										backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									{
 										//(获取出错信息)
 										showError("PTK_SetPrintSpeed", backValue);
@@ -981,7 +981,7 @@ namespace PrintTestDemo
 										backValue = PrintLab.PTK_SetDirection('B');
 
 										if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-											backValue != 7)
+											backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 										{
 											//(获取出错信息)
 											showError("PTK_SetDirection", backValue);
@@ -992,7 +992,7 @@ namespace PrintTestDemo
 											//Set the height and gap of the label. (设置标签的高度与间隙)
 											backValue = PrintLab.PTK_SetLabelHeight(19*ucLengthMultiplier, 3*8, 0, false);
 											if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-												backValue != 7)
+												backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 											{
 												//(获取出错信息)
 												showError("PTK_SetLabelHeight", backValue);
@@ -1004,7 +1004,7 @@ namespace PrintTestDemo
 												backValue = PrintLab.PTK_SetLabelWidth(80*ucLengthMultiplier);
 
 												if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-													backValue != 7)
+													backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												{
 													//(获取出错信息)
 													showError("PTK_SetLabelWidth", backValue);	
@@ -1020,7 +1020,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_SetRFID(0, 0, 0, 1,0);
 												
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{
 															//(获取出错信息)
 															showError("PTK_SetRFID", backValue);
@@ -1030,7 +1030,7 @@ namespace PrintTestDemo
 														//0 (Fixed Y + py)
 														backValue = PrintLab.PTK_RWRFIDLabel(1, 0, 0, (uint)(2*8), 1, "4C14F7E75CF8E73C32C30C30C30C31D2");
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{
 															showError("PTK_RWRFIDLabel", backValue);
 															return;	
@@ -1039,7 +1039,7 @@ namespace PrintTestDemo
 														//1-Chip hdr(Fixed Y + py)
 														backValue = PrintLab.PTK_RWRFIDLabel_MultiChip(1, 0, 0, (uint)(2*8), 1,1, "4C14F7E75CF8E73C32C30C30C30C31D2");
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{
 															showError("PTK_RWRFIDLabel", backValue);
 															return;	
@@ -1049,7 +1049,7 @@ namespace PrintTestDemo
 														backValue = PrintLab.PTK_DrawText_TrueType((uint)(93+px), (uint)(65+ py), (uint)(53), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("SAS795389302000000014"+i));
 											 
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&									 
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 														{ //Error Message
 															showError("PTK_DrawText_TrueType", backValue);
 															return;	
@@ -1058,7 +1058,7 @@ namespace PrintTestDemo
 														//QR Code 左边 (Fixed Y + py)
 														backValue = PrintLab.PTK_DrawBar2D_QR((uint)(23+px), (uint)(61+py), 0, 0, 0, 3, 4, 1, 8, this.E_UTF8("SAS795389302000000014"+i));
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&					
-															backValue != 7) 
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 														{
 															//Error Message
 															showError("PTK_DrawBar2D_QR", backValue);
@@ -1068,7 +1068,7 @@ namespace PrintTestDemo
 														//Print label quantity (打印标签张数)
 														backValue = PrintLab.PTK_PrintLabel(1, 1); //（打印1份,打印1张）
 														if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&
-															backValue != 7)
+															backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												 
 														{ //Error Message
 															showError("PTK_PrintLabel", backValue);
@@ -1124,14 +1124,14 @@ namespace PrintTestDemo
 				string nReadDataValue = "";    
 				
 				backValue = PrintLab.PTK_FeedBack();
-				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+				if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 				{
 					showError("PTK_FeedBack", backValue);
 				}
 				else
 				{
 					backValue = PrintLab.PTK_ReadData(nReadData, 4);
-					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+					if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 					{
 						showError("PTK_ReadData", backValue);
 					}
@@ -1162,7 +1162,7 @@ namespace PrintTestDemo
 
 								//Delete buffer data (清除缓冲区数据)
 								backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)								
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_ClearBuffer", backValue);
 									return;
@@ -1172,7 +1172,7 @@ namespace PrintTestDemo
 									// the read job separate from the print job's settings and
 									// drawing commands sent below.
 									backValue = PrintLab.PTK_ReadRFIDLabelData(2, 0, 0, languageBuffer, 1024);
-									if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+									if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 									{
 										// The return code alone does not say why the read failed,
 										// so the last SDK error is appended to the name shown in
@@ -1195,7 +1195,7 @@ namespace PrintTestDemo
 								// The buffer is cleared again after the read, so the print
 								// commands that follow start from an empty buffer.
 								backValue = PrintLab.PTK_ClearBuffer();//(清除缓冲区数据)							
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_ClearBuffer", backValue);
 									return;
@@ -1203,20 +1203,20 @@ namespace PrintTestDemo
 
 								//Print darkness (印字浓度)
 								backValue = PrintLab.PTK_SetDarkness(10);
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetDarkness", backValue);
 									return;
 								}	
 								backValue = PrintLab.PTK_SetPrintSpeed(4);
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetPrintSpeed", backValue);
 									return;
 								} 
 
 								backValue = PrintLab.PTK_SetDirection('B');
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetDirection", backValue);
 									return;
@@ -1225,14 +1225,14 @@ namespace PrintTestDemo
 								// The label is 18*12 = 216 high here. This is shorter than in the
 								// write job, but the same text and QR positions are used.
 								backValue = PrintLab.PTK_SetLabelHeight(18*ucLengthMultiplier, (uint)(3*8), 0, false);
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetLabelHeight", backValue);
 									return;
 								}
 
 								backValue = PrintLab.PTK_SetLabelWidth((uint)(80*ucLengthMultiplier));
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetLabelWidth", backValue);
 									return;
@@ -1240,7 +1240,7 @@ namespace PrintTestDemo
 
 								//写rfid指令
 								backValue = PrintLab.PTK_SetRFID(0, 0, 0, 0,0);  //介质的类型
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_SetRFID", backValue);
 									return;
@@ -1248,7 +1248,7 @@ namespace PrintTestDemo
 
 								//0 (Fixed Y + py)
 								backValue = PrintLab.PTK_RWRFIDLabel(1, 0, 0, (uint)(2*8), 1, "4C14F7E75CF8E73C32C30C30C30C31D2");
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{
 									showError("PTK_RWRFIDLabel", backValue);
 									return;	
@@ -1259,7 +1259,7 @@ namespace PrintTestDemo
 								//Fixed Y + py (条形码下面的文字)
 								backValue = PrintLab.PTK_DrawText_TrueType((uint)(93+px), (uint)(65+ py), (uint)(53), 0, this.E_UTF8("Arial"), 1, 400, false, false, false, this.E_UTF8("SAS795389302000000014"+i));
 
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 								{ //Error Message
 									showError("PTK_DrawText_TrueType", backValue);
 									return;	
@@ -1268,7 +1268,7 @@ namespace PrintTestDemo
 														
 								//QR Code 左边 (Fixed Y + py)
 								backValue = PrintLab.PTK_DrawBar2D_QR((uint)(23+px), (uint)(61+py), 0, 0, 0, 3, 4, 1, 8, this.E_UTF8("SAS795389302000000014"+i));
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&	backValue != 7) 
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS &&	backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE) 
 								{
 									//Error Message
 									showError("PTK_DrawBar2D_QR", backValue);
@@ -1280,7 +1280,7 @@ namespace PrintTestDemo
 								// holds 10, so the decoded text always fits with room for trailing
 								// nul bytes.
 								backValue = PrintLab.PTK_PrintLabelFeedback(languageContext, 8); //2 RSSI (有打印后的反馈)(Information Feedback)
-								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != 7)
+								if (backValue != (int)PrinterSWError.OPOS_SUCCESS && backValue != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
 												 
 								{ //Error Message
 									showError("PTK_PrintLabelFeedback", backValue);

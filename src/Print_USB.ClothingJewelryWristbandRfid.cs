@@ -34,7 +34,7 @@ namespace PrintTestDemo
             // A no-response code is treated as success here and after every later call, so the
             // sequence carries on without a printer reply. Any other nonzero code stops the click
             // handler at that step.
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ErrorReport_USBInterrupt", nRet); return;
             }
@@ -52,42 +52,42 @@ namespace PrintTestDemo
             }
             //清除缓冲区
             nRet = PrintLab.PTK_ClearBuffer();
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", nRet); return;
             }
 
             // 设置打印浓度
             nRet = PrintLab.PTK_SetDarkness(10);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDarkness", nRet); return;
             }
 
             // 设置打印速度
             nRet = PrintLab.PTK_SetPrintSpeed(4);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetPrintSpeed", nRet); return;
             }
 
             // 设置打印方向
             nRet = PrintLab.PTK_SetDirection('B');
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDirection", nRet); return;
             }
 
             // 设置标签高度及间距
             nRet = PrintLab.PTK_SetLabelHeight(85 * ratio, 24, 0, false);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelHeight", nRet); return;
             }
 
             // 设置标签宽度
             nRet = PrintLab.PTK_SetLabelWidth(40 * ratio);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelWidth", nRet); return;
             }
@@ -96,20 +96,20 @@ namespace PrintTestDemo
             // bitmap is missing there, that call returns an error and printing stops before
             // anything is sent to print.
             nRet = PrintLab.PTK_AnyGraphicsPrint((UInt32)(locationX + 44), (UInt32)(locationY + 670), "DoNotBleach", CurrentDirectory + "\\logo\\" + "DoNotBleach.bmp", 0.160f, 92, 74, 0);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 // The name passed to showError here is the text routine's name, not the graphics
                 // call that just failed, so the message names a different step.
                 showError("PTK_DrawText_TrueType", nRet); return;
             }
             nRet = PrintLab.PTK_AnyGraphicsPrint((UInt32)(locationX + 44), (UInt32)(locationY + 730), "DFITS", CurrentDirectory + "\\logo\\" + "DFITS.bmp", 0.160f, 92, 74, 0);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet); return;
             }
 
             nRet = PrintLab.PTK_AnyGraphicsPrint((UInt32)(locationX + 44), (UInt32)(locationY + 799), "VW30", CurrentDirectory + "\\logo\\" + "VW30.bmp", 0.180f, 92, 74, 0);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet); return;
             }
@@ -118,63 +118,63 @@ namespace PrintTestDemo
             // strings should go through it the same way, including the non-ASCII degree sign used
             // further down.
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 168), (UInt32)(locationY + 25), 44, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Certificate of Conformity"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 39), (UInt32)(locationY + 81), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Product: Women" + "'s T"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 39), (UInt32)(locationY + 133), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Color: Light Blue"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 36), (UInt32)(locationY + 187), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Size: S"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 39), (UInt32)(locationY + 241), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Material: 100% Cotton"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 38), (UInt32)(locationY + 296), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Standard:"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 38), (UInt32)(locationY + 334), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("GB/T22849-2212"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 34), (UInt32)(locationY + 536), 40, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Grade: First Class" + "  Inspector: 01"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 35), (UInt32)(locationY + 602), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Washing" + " Method:"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
@@ -184,21 +184,21 @@ namespace PrintTestDemo
             // it sit at Y 668 and 730, beside the first two icons. Each caption pairs with the
             // icon whose Y is closest.
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 107), (UInt32)(locationY + 805), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Machine" + " wash below 30°C"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 112), (UInt32)(locationY + 668), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Do Not" + " Bleach"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 114), (UInt32)(locationY + 730), 38, 0, E_UTF8("Arial"), 1, 400, false, false, false, E_UTF8("Dry flat in the shade"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
@@ -207,7 +207,7 @@ namespace PrintTestDemo
             // The RFID data is queued after all drawing and before PTK_PrintLabel. In this
             // sequence the tag write goes out with the same label job.
             nRet = PrintLab.PTK_RWRFIDLabel(1, 0, 0, 4, 1, "20160830");
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_RWRFIDLabel", nRet);
                 return;
@@ -217,7 +217,7 @@ namespace PrintTestDemo
             // only on this success path and on the not-ready path above; the showError exits
             // return with the port still open.
             nRet = PrintLab.PTK_PrintLabel(1, 1);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_PrintLabel", nRet); return;
             }
@@ -246,7 +246,7 @@ namespace PrintTestDemo
             int[] psErrorNumber = new int[4] { 0, 0, 0, 0 };
             string strResult = "";
             nRet = PrintLab.PTK_ErrorReport_USBInterrupt(psErrorNumber);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ErrorReport_USBInterrupt", nRet); return;
             }
@@ -262,56 +262,56 @@ namespace PrintTestDemo
             }
             //清除缓冲区
             nRet = PrintLab.PTK_ClearBuffer();
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", nRet); return;
             }
 
             // 设置打印浓度
             nRet = PrintLab.PTK_SetDarkness(10);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDarkness", nRet); return;
             }
 
             // 设置打印速度
             nRet = PrintLab.PTK_SetPrintSpeed(4);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetPrintSpeed", nRet); return;
             }
 
             // 设置打印方向
             nRet = PrintLab.PTK_SetDirection('B');
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDirection", nRet); return;
             }
 
             // 设置标签高度及间距
             nRet = PrintLab.PTK_SetLabelHeight(28 * ratio, 24, 0, false);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelHeight", nRet); return;
             }
 
             // 设置标签宽度
             nRet = PrintLab.PTK_SetLabelWidth(76 * ratio);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelWidth", nRet); return;
             }
             // The barcode content matches the certificate number in the text below and the RFID
             // data. Change all three together so the printed codes and the tag agree.
             nRet = PrintLab.PTK_DrawBarcode((UInt32)(locationX + 319), (UInt32)(locationY + 31), 1, "1", 2, 6, 68, 'N', E_UTF8("TKFPAE039"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawBarcode", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 347), (UInt32)(locationY + 67), 21, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Certificate No.: TKFPAE039"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
@@ -320,28 +320,28 @@ namespace PrintTestDemo
             // The text calls in this handler pass 2 where the clothing tag passes 1. Coordinates
             // are given for that setting, so changing it moves or turns the text.
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 243), (UInt32)(locationY + 118), 25, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("00000018"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 176), (UInt32)(locationY + 50), 38, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("18K Gold Diamond Ring"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 125), (UInt32)(locationY + 57), 17, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Gold: 3.56g" + "    Stone: 0.01ct   WS 12#"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 87), (UInt32)(locationY + 96), 33, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("$:5623.00"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
@@ -350,14 +350,14 @@ namespace PrintTestDemo
             // passes 4 for an eight-character string. Keep the count and the data consistent when
             // either one changes.
             nRet = PrintLab.PTK_RWRFIDLabel(1, 1, 0, 9, 1, "TKFPAE039");
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_RWRFIDLabel", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_PrintLabel(1, 1);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_PrintLabel", nRet); return;
             }
@@ -387,7 +387,7 @@ namespace PrintTestDemo
             int[] psErrorNumber = new int[4] { 0, 0, 0, 0 };
             string strResult = "";
             nRet = PrintLab.PTK_ErrorReport_USBInterrupt(psErrorNumber);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ErrorReport_USBInterrupt", nRet); return;
             }
@@ -403,49 +403,49 @@ namespace PrintTestDemo
             }
             //清除缓冲区
             nRet = PrintLab.PTK_ClearBuffer();
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", nRet); return;
             }
 
             // 设置打印浓度
             nRet = PrintLab.PTK_SetDarkness(10);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDarkness", nRet); return;
             }
 
             // 设置打印速度
             nRet = PrintLab.PTK_SetPrintSpeed(4);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetPrintSpeed", nRet); return;
             }
 
             // 设置打印方向
             nRet = PrintLab.PTK_SetDirection('B');
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDirection", nRet); return;
             }
 
             // 设置标签高度及间距
             nRet = PrintLab.PTK_SetLabelHeight(295 * ratio, 24, 0, false);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelHeight", nRet); return;
             }
 
             // 设置标签宽度
             nRet = PrintLab.PTK_SetLabelWidth(32 * ratio);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelWidth", nRet); return;
             }
             // The barcode encodes the admission number that also appears in the last text line and
             // inside the QR payload. All three must change together.
             nRet = PrintLab.PTK_DrawBarcode((UInt32)(locationX + 252), (UInt32)(locationY + 2302), 1, "1", 4, 12, 118, 'N', E_UTF8("130673"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawBarcode", nRet);
                 return;
@@ -454,13 +454,13 @@ namespace PrintTestDemo
             // below. Editing one without the others leaves the scanned data and the printed text
             // out of step.
             nRet = PrintLab.PTK_DrawBar2D_QR((UInt32)(locationX + 98), (UInt32)(locationY + 3015), 0, 0, 0, 6, 4, 1, 8, E_UTF8("Wei Zhang  Male  Age 58  Neurology: Bed 16  Admission No.:  130673"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawBar2D_QR", nRet);
                 return;
             }
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 332), (UInt32)(locationY + 2290), 57, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Riverside Medical" + " Center"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
@@ -469,35 +469,35 @@ namespace PrintTestDemo
             // These three text lines share Y 2598 and differ only in X (269, 194, 119). With the
             // setting of 2 used here, each line becomes its own column, about 75 dots apart.
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 269), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Wei Zhang" + "  Male  Age 58"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 194), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Neurology: Bed 16"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 119), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Admission No.:  130673"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_RWRFIDLabel(1, 0, 0, 3, 1, "130673");
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_RWRFIDLabel", nRet);
                 return;
             }
 
             nRet = PrintLab.PTK_PrintLabel(1, 1);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_PrintLabel", nRet); return;
             }

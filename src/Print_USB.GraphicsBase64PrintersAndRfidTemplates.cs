@@ -251,7 +251,7 @@ namespace PrintTestDemo
             int[] psErrorNumber = new int[4] { 0, 0, 0, 0 };
             string strResult = "";
             nRet = PrintLab.PTK_ErrorReport_USBInterrupt(psErrorNumber);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ErrorReport_USBInterrupt", nRet); return;
             }
@@ -263,68 +263,68 @@ namespace PrintTestDemo
                 return;
             }
             nRet = PrintLab.PTK_ClearBuffer();
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_ClearBuffer", nRet); return;
             }
             nRet = PrintLab.PTK_SetDarkness(10);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDarkness", nRet); return;
             }
             nRet = PrintLab.PTK_SetPrintSpeed(4);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetPrintSpeed", nRet); return;
             }
             nRet = PrintLab.PTK_SetDirection('B');
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetDirection", nRet); return;
             }
             nRet = PrintLab.PTK_SetLabelHeight(295 * ratio, 24, 0, false);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelHeight", nRet); return;
             }
             nRet = PrintLab.PTK_SetLabelWidth(32 * ratio);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_SetLabelWidth", nRet); return;
             }
             // The barcode encodes the admission number of the last text line.
             nRet = PrintLab.PTK_DrawBarcode((UInt32)(locationX + 252), (UInt32)(locationY + 2302), 1, "1", 4, 12, 118, 'N', E_UTF8("130688"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawBarcode", nRet);
                 return;
             }
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 332), (UInt32)(locationY + 2290), 57, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Riverside Medical Center"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 269), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Lin Ruoxi  Female  Age 34"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 194), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Cardiology: Bed 8"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
             nRet = PrintLab.PTK_DrawText_TrueType((UInt32)(locationX + 119), (UInt32)(locationY + 2598), 42, 0, E_UTF8("Arial"), 2, 400, false, false, false, E_UTF8("Admission No.:  130688"));
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_DrawText_TrueType", nRet);
                 return;
             }
             nRet = PrintLab.PTK_PrintLabel(1, 1);
-            if (nRet != 0 && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
+            if (nRet != (int)PrinterSWError.OPOS_SUCCESS && nRet != (int)ErrorNumber.TPCL_E_PRINTER_NO_RESPONSE)
             {
                 showError("PTK_PrintLabel", nRet); return;
             }
