@@ -17,9 +17,9 @@ namespace PrintTestDemo
         /// </summary>
         private void WashLabel_Click(System.Object sender, System.EventArgs e)
         {
-            // Layout units are the label size in millimetres times m_dx. For example, 90 mm * 12 =
+            // Layout units are the label size in millimetres times dotsPerMm. For example, 90 mm * 12 =
             // 1080 and 30 mm * 12 = 360 for the wash label.
-            uint m_dx = 12;
+            uint dotsPerMm = 12;
             int nReturn = 0;
             string strErrorBuffer = "";
             //打印机状态
@@ -105,14 +105,14 @@ namespace PrintTestDemo
                     }
 
                     //设置标签高度，(此处的高度为标签印刷高度，切刀距离3mm)
-                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelHeight((uint)(90 * m_dx), 0, 0, false);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelHeight(90 * dotsPerMm, 0, 0, false);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetLabelHeight", nReturn);
                         return;
                     }
                     //设置标签宽度
-                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelWidth((uint)(30 * m_dx));
+                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelWidth(30 * dotsPerMm);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetLabelWidth", nReturn);
@@ -338,7 +338,7 @@ namespace PrintTestDemo
         {
             // This label uses the same scale of 12 as the wash label. Height and width are set
             // from PH and PW below.
-            uint m_dx = 12;
+            uint dotsPerMm = 12;
             int nReturn = 0;
             string strErrorBuffer = "";
             //打印机状态
@@ -416,7 +416,7 @@ namespace PrintTestDemo
                     var SH = 24;//第二条码左下角距离顶部24像素，通常设置为0，若该值为0且DF=NO则没有该下边条码
                     // The height is 18 * 12 = 216 units. The frame below reaches Y 5 + 204 = 209,
                     // which fits inside that height.
-                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelHeight((uint)(PH * m_dx), (uint)SH, 0, false);
+                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelHeight((uint)(PH * dotsPerMm), (uint)SH, 0, false);
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetLabelHeight", nReturn);
@@ -426,7 +426,7 @@ namespace PrintTestDemo
                     var PW = 71;
                     // The width is 71 * 12 = 852 units. The frame spans from X 23 to 23 + 817 =
                     // 840, which fits inside that width.
-                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelWidth((uint)(PW * m_dx));
+                    nReturn = prntTestDemo.PrintLab.PTK_SetLabelWidth((uint)(PW * dotsPerMm));
                     if (0 != nReturn && 7 != nReturn)
                     {
                         showError("PTK_SetLabelWidth", nReturn);
