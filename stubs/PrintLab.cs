@@ -75,10 +75,10 @@ namespace prntTestDemo
         public static int PTK_CloseConnect() => Close();
 
         /// <summary>USB printer n is entry n (1-based) of PTK_USB_PRINTERS ("name=host:port,..."); 255 is the only (first) one.</summary>
-        public static int PTK_OpenUSBPort(int px)
+        public static int PTK_OpenUSBPort(int usbPort)
         {
             string[] printers = UsbPrinters();
-            int index = px == 255 ? 0 : px - 1;
+            int index = usbPort == 255 ? 0 : usbPort - 1;
             if (index < 0 || index >= printers.Length)
             {
                 Close();
@@ -222,8 +222,8 @@ namespace prntTestDemo
         }
 
         public static int PTK_ClearBuffer() => Send(nameof(PTK_ClearBuffer));
-        public static int PTK_SetDarkness(uint id) => Send(nameof(PTK_SetDarkness), id);
-        public static int PTK_SetPrintSpeed(uint px) => Send(nameof(PTK_SetPrintSpeed), px);
+        public static int PTK_SetDarkness(uint darkness) => Send(nameof(PTK_SetDarkness), darkness);
+        public static int PTK_SetPrintSpeed(uint speed) => Send(nameof(PTK_SetPrintSpeed), speed);
         public static int PTK_SetDirection(char direct) => Send(nameof(PTK_SetDirection), direct);
         public static int PTK_SetLabelHeight(uint lheight, uint gapH, uint gapOffset, bool bGapMode) =>
             Send(nameof(PTK_SetLabelHeight), lheight, gapH, gapOffset, bGapMode);
